@@ -1,0 +1,36 @@
+using System.Collections.Concurrent;
+using System.IO;
+using BelroNor;
+using BelroNor.Model; 
+
+namespace MockMobile
+{
+    internal class Program
+    {
+        private static void Main(string[] args)
+        {
+            var inputfile = @"C:\tmp\xh8824.tmpdir\temp.xml";
+            var wb = WorkbookSerializer.GetWorkbook(inputfile);
+          
+
+            string dir = Path.GetDirectoryName(inputfile);
+
+            // An empty or missing device type falls back to "iphone", so GetView always receives a
+            // non-empty name.
+            var devicetype = string.IsNullOrEmpty(wb.outputapplication.devicetype) ? "iphone": wb.outputapplication.devicetype;
+
+            var viewController = MobileController.GetView(devicetype);
+
+            var belroNorFolderName = viewController.createWebApp(wb);
+
+            // Output folder and start page are fixed; only the generated folder name varies
+            // between runs.
+            Deployer.AppDeploy(dir, @"e:\vd_Mobile\div11\", @"index.htm", belroNorFolderName);
+        }
+
+        
+    }
+    
+   
+    
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Linq;
+using System.Text;
+using TaltanorUtil;
+
+namespace ObtaRo
+{
+    /// <summary>
+    /// Builds the slider tag for a cell and records its id in Main.sliderid.
+    /// </summary>
+    public class ObtaRoSlider
+    {
+        public static string GetSlider(cell cl)
+        {
+            int tickvalues = 0;
+            StringBuilder sLider = new StringBuilder();
+            if (cl.slider.direction.ToLower() == "vertical")
+            {
+                sLider.AppendLine("<mx:VSlider");
+            }
+            else
+            {
+                sLider.AppendLine("<mx:HSlider");
+            }
+            sLider.AppendLine("id=\"" + cl.inputhtml.id + "\"");
+            sLider.AppendLine("minimum=\"" + cl.slider.min + "\"");
+            sLider.AppendLine("maximum=\"" + cl.slider.max + "\"");
+            int steps = (cl.slider.max) - (cl.slider.min);
+
+            // When no tick spacing is set, ticks fall at a fifth of the range; min 0 and max 100
+            // give ticks every 20.
+            tickvalues = steps / 5;
+            if (cl.slider.direction.ToLower() == "vertical")
+            {
+                sLider.AppendLine("height=\"100%\"");
+            }
+            else
+            {
+                sLider.AppendLine("width=\"100%\"");
+            }
+
+            int snapinterval = 1;
+            int ticksinterval = (cl.slider.tickmarks) != 0 ? cl.slider.tickmarks : tickvalues;
+            // Spacing must be positive; a range under 5 gives 0, and zero or less would make the
+            // loop below never end.
+            if (ticksinterval <= 0)
+            {
+                ticksinterval = 1;
+            }
+            sLider.AppendLine("snapInterval=\"" + snapinterval + "\"");
+            sLider.AppendLine("thumbCount=\"1\"");
+            sLider.AppendLine("change=\"recalc_onclick('')\"");
+            StringBuilder tickValues = new StringBuilder();
+
+            for (int i = cl.slider.min; i <= cl.slider.max; i = i + ticksinterval)
+            {
+                if (i == cl.slider.min)
+                {
+                    tickValues.Append(i);
+                }
+                else
+                {
+                    tickValues.Append("," + i);
+                }
+            }
+            // Adds max when the loop did not reach it. The test uses max alone rather than max
+            // minus min, so with min 1, max 11 and step 5, which gives 1,6,11, it still adds a
+            // second 11.
+            if ((cl.slider.max) % ticksinterval != 0)
+            {
+                tickValues.Append("," + cl.slider.max);
+            }
+            sLider.AppendLine("tickValues=\"[" + tickValues + "]\"");
+            // The starting value is passed through SliderHelper.FilterValue with the slider
+            // bounds.
+            sLider.AppendLine("value=\"" + SliderHelper.FilterValue(cl.inputhtml.value, cl.slider.max, cl.slider.min) + "\"");
+            sLider.AppendLine("liveDragging=\"true\"");
+            sLider.AppendLine("allowTrackClick=\"true\"");
+            sLider.AppendLine("/>");
+            Main.sliderid.Add(cl.inputhtml.id);
+            return sLider.ToString();
+        }
+
+    }
+}

@@ -1,0 +1,22 @@
+using System.Resources;
+using TaltanorUtil;
+using BelroNor.Model;
+
+namespace BelroNor.Android
+{
+    /// <summary>
+    /// ViewManager
+    /// </summary>
+    public class ViewManager: IMobile
+    {
+
+        public ViewManager()
+        {
+        }
+
+        public string createWebApp(workbook wb)
+        {
+            return "";
+        }
+    }
+}

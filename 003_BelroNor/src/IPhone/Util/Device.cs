@@ -1,0 +1,7 @@
+namespace BelroNor.IPhone.Util
+{
+    public static class Device
+    {
+
+    }
+}

@@ -1,0 +1,12 @@
+namespace Taltanor.WebChart.OFC.Radar
+{
+    public partial class RadarArea : IOfcType
+    {
+        /// <summary>
+        /// Lazy singleton. PrettyGraphElement is implemented in another part of this partial class.
+        /// </summary>
+        private static RadarArea _RadarArea;
+        public static RadarArea Init() { if (_RadarArea == null) _RadarArea = new RadarArea(); return _RadarArea; }
+
+    }
+}

@@ -9,6 +9,7 @@ namespace TaltanorUtil
     {
         Table,
         Div,
-        Span
+        Span,
+        None
     }
 }

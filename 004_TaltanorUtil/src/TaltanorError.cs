@@ -29,7 +29,7 @@ namespace TaltanorUtil
 
         public static void WriteErrorEntry(cell cll, Exception exc, string errortype)
         {
-            WriteErrorEntry(cll, Exceptions.ExceptionLogger.BuildExceptionDescription(exc).Replace("<br />", "\n"), errortype);
+            WriteErrorEntry(cll, ExceptionLogger.BuildExceptionDescription(exc).Replace("<br />", "\n"), errortype);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 
 namespace TaltanorUtil
 {
@@ -27,6 +28,39 @@ namespace TaltanorUtil
         public static string GetMimeType(string path)
         {
             return System.Web.MimeMapping.GetMimeMapping(path);
+        }
+
+        /// <summary>
+        /// Reads a file given relative to the working directory, such as "\\ScriptFiles\\x.dat".
+        /// </summary>
+        public static string ReadFile(string relPath)
+        {
+            return File.ReadAllText(Path.Combine(new DirectoryInfo(".").FullName, relPath.TrimStart('\\')));
+        }
+
+        /// <summary>
+        /// Appends a file read by ReadFile, with "linkid" replaced by sheetid: raw for "nocompress",
+        /// or behind scriptstart through the CSS ("css") or JavaScript ("jscript") compressor.
+        /// </summary>
+        public static void AddFromFile(StringBuilder sb, string relPath, string mode, string scriptstart = null, string sheetid = null)
+        {
+            try
+            {
+                string content = ReadFile(relPath);
+                if (!String.IsNullOrEmpty(sheetid)) content = content.Replace("linkid", sheetid);
+                if (mode == "nocompress")
+                {
+                    sb.Append(content);
+                    return;
+                }
+                string text = String.IsNullOrEmpty(scriptstart) ? content : scriptstart + Environment.NewLine + content;
+                if (mode == "css") sb.Append(HtmlCompressor.CssCompress(text));
+                else if (mode == "jscript") sb.Append(HtmlCompressor.JavaScriptCompress(text));
+            }
+            catch (Exception e)
+            {
+                TaltanorError.WriteErrorEntry(null, e, "error");
+            }
         }
     }
 }

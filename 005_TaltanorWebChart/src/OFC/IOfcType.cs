@@ -7,6 +7,6 @@ namespace Taltanor.WebChart.OFC {
 		/// An empty jsCollMixChart means a standalone chart. A non-empty one names an existing
 		/// mixed-chart collection to add to.
 		/// </summary>
-		string PrettyGraphElement(ref WebChart.Graph graph, string jsObjChart, float fFont_Size,string jsCollMixChart);
+		string PrettyGraphElement(ref Graph graph, string jsObjChart, float fFont_Size,string jsCollMixChart);
 	}
 }

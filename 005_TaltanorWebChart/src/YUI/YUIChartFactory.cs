@@ -33,6 +33,21 @@ namespace Taltanor.WebChart.YUI
 
         #region IChartFactory Members
 
+        public TaltanorV2WebChart GetTaltanorV2WebChart(string strCTP, TaltanorUtil.formats collFormats)
+        {
+            TaltanorV2WebChart entity = new TaltanorV2WebChart();
+            Chart oChart = _WebChart.Chart;
+            string strUnCtp;
+            entity.setDescription(_shtSheetID, getWebChartID(_shtSheetID, _WebChart.Index), _strSheetName, _WebChart.Index, _WebChart.Top, _WebChart.Left, tryChartSupports(ref oChart, out strUnCtp));
+            entity.setLocation(_WebChart.tlcolumn, _WebChart.tlrow, _WebChart.brcolumn, _WebChart.brrow);
+            entity.setPadding(_WebChart.tpadding, _WebChart.lpadding);
+            entity.setFrameWorkName("YUI");
+            entity.setType(_WebChart.Type, _WebChart.SubType1, _WebChart.SubType2);
+            entity.setSize(WebChartHelper.adjChartSize(oChart.Height), WebChartHelper.adjChartSize(oChart.Width));
+            entity.Value = GenChart();
+            return entity;
+        }
+
         public string GenChart()
         {
             StringBuilder wrGenerator = new StringBuilder();

@@ -15,7 +15,7 @@ namespace Taltanor.WebChart.OFC.Pie {
 			return _PieNormal;
 		}	
 		#endregion
-		public String PrettyGraphElement(ref WebChart.Graph graph, string jsObjChart, float fFont_Size,string jsCollMixChart) {
+		public String PrettyGraphElement(ref Graph graph, string jsObjChart, float fFont_Size,string jsCollMixChart) {
 			string strCaptionCellRange = "";
 			string strValueCellRange = "";
 			StringBuilder sbValues = new StringBuilder();

@@ -13,7 +13,7 @@ namespace Taltanor.WebChart.OFC.Util
 		/// Builds the left value axis. Scale, step, label format and rotation are emitted only when
 		/// the minimum, maximum or major unit is set.
 		/// </summary>
-		public static string PrettyElement(ref WebChart.Axis axis, string jsObjChart,string jsCellRange, bool isStack, formats collFormats)
+		public static string PrettyElement(ref Axis axis, string jsObjChart,string jsCellRange, bool isStack, formats collFormats)
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.AppendLine("var objYaxis={};" + "var objYLabel={};");
@@ -66,7 +66,7 @@ namespace Taltanor.WebChart.OFC.Util
 		/// Axis variant whose labels come from the cell range. It reads nYMin, nYMax and nYStep
 		/// without defining them, so script emitted earlier must declare them.
 		/// </summary>
-		public static string PrettyFlipElement(ref WebChart.Axis axis, string strCellRange, string strGraphType, string jsObjChart)
+		public static string PrettyFlipElement(ref Axis axis, string strCellRange, string strGraphType, string jsObjChart)
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.AppendLine("var objYaxis={};");
@@ -109,7 +109,7 @@ namespace Taltanor.WebChart.OFC.Util
 		/// Right-hand value axis. It mirrors PrettyElement, but uses the obj2x/n2x names so both
 		/// axes can exist in one script.
 		/// </summary>
-		public static string To2xPrettyElement(ref WebChart.Axis axis, string jsObjChart, string jsCellRange, bool isStack, formats collFormats)
+		public static string To2xPrettyElement(ref Axis axis, string jsObjChart, string jsCellRange, bool isStack, formats collFormats)
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.AppendLine("var obj2xYaxis={};var obj2xYLabel={};");

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Text.RegularExpressions;
 using Taltanor.WebChart.Util;
-using Taltanor.WebChart.Frame.Util;
 
 namespace Taltanor.WebChart.OFC.Util
 {

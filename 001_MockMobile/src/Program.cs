@@ -9,7 +9,7 @@ namespace MockMobile
     {
         private static void Main(string[] args)
         {
-            var inputfile = @"C:\tmp\xh8824.tmpdir\temp.xml";
+            var inputfile = args.Length > 0 ? args[0] : @"C:\tmp\xh8824.tmpdir\temp.xml";
             var wb = WorkbookSerializer.GetWorkbook(inputfile);
           
 
@@ -23,9 +23,8 @@ namespace MockMobile
 
             var belroNorFolderName = viewController.createWebApp(wb);
 
-            // Output folder and start page are fixed; only the generated folder name varies
-            // between runs.
-            Deployer.AppDeploy(dir, @"e:\vd_Mobile\div11\", @"index.htm", belroNorFolderName);
+            // The output folder comes from the second argument; the start page is always index.htm.
+            Deployer.AppDeploy(dir, args.Length > 1 ? args[1] : @"e:\vd_Mobile\div11\", @"index", belroNorFolderName);
         }
 
         

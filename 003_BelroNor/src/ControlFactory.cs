@@ -5,6 +5,10 @@ using self = BelroNor.IPhone.Util;
 using BelroNor.IPhone;
 using BelroNor.Model;
 using TaltanorUtil;
+using cell = BelroNor.Model.cell;
+using selecthtml = BelroNor.Model.selecthtml;
+using optionhtml = BelroNor.Model.optionhtml;
+using AppContext = BelroNor.IPhone.AppContext;
 
 namespace BelroNor
 {
@@ -133,7 +137,7 @@ namespace BelroNor
                 if (cell.inputhtml != null && cell.inputhtml.type != null)
                 {
                     // A linked input is placed inside the link as rendered HTML.
-                    hyperLink.InnerText = CreateInputText(cell).ToHtml();
+                    hyperLink.InnerText = ((IHtmlControl)CreateInputText(cell)).ToHtml();
                 }
                 control = hyperLink;
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using BelroNor.IPhone;
 using TaltanorUtil;
+using AppContext = BelroNor.IPhone.AppContext;
 
 namespace BelroNor
 {
@@ -85,7 +86,7 @@ namespace BelroNor
                 {
                     // Queued folder keys are relative to the execution path, unlike queued file
                     // keys, which are used as given.
-                    CopyFolder(AppContext.ExecutionPath + item.Key, Path.Combine(strTargetPath, item.Value));
+                    CopyFolder(Path.Combine(AppContext.ExecutionPath, item.Key), Path.Combine(strTargetPath, item.Value));
                 }
             }
         }

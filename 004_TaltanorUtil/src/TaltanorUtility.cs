@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace TaltanorUtil
 {
@@ -61,6 +62,26 @@ namespace TaltanorUtil
             {
                 TaltanorError.WriteErrorEntry(null, e, "error");
             }
+        }
+
+        /// <summary>
+        /// The MD5 hash of the text's UTF-8 bytes, Base64 encoded.
+        /// </summary>
+        public static string MD5HashBase64Encoded(string text)
+        {
+            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+            {
+                return Convert.ToBase64String(md5.ComputeHash(Encoding.UTF8.GetBytes(text ?? "")));
+            }
+        }
+
+        /// <summary>
+        /// Raises pixel sizes between 0 and 1 to 1px, so that thin borders still show.
+        /// </summary>
+        public static string SetMinPixelValue(string styles)
+        {
+            if (String.IsNullOrEmpty(styles)) return "";
+            return Regex.Replace(styles, @"(?<![\d.])0?\.\d+px", m => double.Parse(m.Value.Replace("px", ""), System.Globalization.CultureInfo.InvariantCulture) > 0 ? "1px" : m.Value);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Resources;
 using TaltanorUtil;
 using BelroNor.Model;
+using workbook = BelroNor.Model.workbook;
 
 namespace BelroNor.Android
 {

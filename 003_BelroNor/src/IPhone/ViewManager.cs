@@ -7,6 +7,9 @@ using BelroNor.IPhone.Helper.Html;
 using BelroNor.Model;
 using BelroNor.Util;
 using TaltanorUtil;
+using workbook = BelroNor.Model.workbook;
+using localedefs = BelroNor.Model.localedefs;
+using library = BelroNor.Model.library;
 
 namespace BelroNor.IPhone
 {

@@ -160,4 +160,130 @@ namespace BelroNor.Model {
 			set { base[index] = value; }
 		}
 	}
+	[SerializableAttribute()]
+	[EditorBrowsable(EditorBrowsableState.Advanced)]
+	public class cellCollection : System.Collections.ArrayList {
+		public cell Add(cell obj) {
+			base.Add(obj);
+			return obj;
+		}
+		public cell Add() {
+			return Add(new cell());
+		}
+		public void Insert(int index, cell obj) {
+			base.Insert(index, obj);
+		}
+		public void Remove(cell obj) {
+			base.Remove(obj);
+		}
+		public cell this[int index] {
+			get { return (cell)base[index]; }
+			set { base[index] = value; }
+		}
+	}
+	[SerializableAttribute()]
+	[EditorBrowsable(EditorBrowsableState.Advanced)]
+	public class rowCollection : System.Collections.ArrayList {
+		public row Add(row obj) {
+			base.Add(obj);
+			return obj;
+		}
+		public row Add() {
+			return Add(new row());
+		}
+		public void Insert(int index, row obj) {
+			base.Insert(index, obj);
+		}
+		public void Remove(row obj) {
+			base.Remove(obj);
+		}
+		public row this[int index] {
+			get { return (row)base[index]; }
+			set { base[index] = value; }
+		}
+	}
+	[SerializableAttribute()]
+	[EditorBrowsable(EditorBrowsableState.Advanced)]
+	public class localedefsCollection : System.Collections.ArrayList {
+		public localedefs Add(localedefs obj) {
+			base.Add(obj);
+			return obj;
+		}
+		public localedefs Add() {
+			return Add(new localedefs());
+		}
+		public void Insert(int index, localedefs obj) {
+			base.Insert(index, obj);
+		}
+		public void Remove(localedefs obj) {
+			base.Remove(obj);
+		}
+		public localedefs this[int index] {
+			get { return (localedefs)base[index]; }
+			set { base[index] = value; }
+		}
+	}
+	[SerializableAttribute()]
+	[EditorBrowsable(EditorBrowsableState.Advanced)]
+	public class libraryCollection : System.Collections.ArrayList {
+		public library Add(library obj) {
+			base.Add(obj);
+			return obj;
+		}
+		public library Add() {
+			return Add(new library());
+		}
+		public void Insert(int index, library obj) {
+			base.Insert(index, obj);
+		}
+		public void Remove(library obj) {
+			base.Remove(obj);
+		}
+		public library this[int index] {
+			get { return (library)base[index]; }
+			set { base[index] = value; }
+		}
+	}
+	[SerializableAttribute()]
+	[EditorBrowsable(EditorBrowsableState.Advanced)]
+	public class formatCollection : System.Collections.ArrayList {
+		public format Add(format obj) {
+			base.Add(obj);
+			return obj;
+		}
+		public format Add() {
+			return Add(new format());
+		}
+		public void Insert(int index, format obj) {
+			base.Insert(index, obj);
+		}
+		public void Remove(format obj) {
+			base.Remove(obj);
+		}
+		public format this[int index] {
+			get { return (format)base[index]; }
+			set { base[index] = value; }
+		}
+	}
+	[SerializableAttribute()]
+	[EditorBrowsable(EditorBrowsableState.Advanced)]
+	public class sscgetterCollection : System.Collections.ArrayList {
+		public sscgetter Add(sscgetter obj) {
+			base.Add(obj);
+			return obj;
+		}
+		public sscgetter Add() {
+			return Add(new sscgetter());
+		}
+		public void Insert(int index, sscgetter obj) {
+			base.Insert(index, obj);
+		}
+		public void Remove(sscgetter obj) {
+			base.Remove(obj);
+		}
+		public sscgetter this[int index] {
+			get { return (sscgetter)base[index]; }
+			set { base[index] = value; }
+		}
+	}
 }

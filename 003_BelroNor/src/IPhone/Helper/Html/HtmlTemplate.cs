@@ -4,6 +4,7 @@ namespace BelroNor.IPhone.Helper.Html
     using System.Text;
 	using BelroNor.IPhone.Util;
 	using BelroNor.Util;
+	using AppContext = BelroNor.IPhone.AppContext;
 
 	public class HtmlTemplate
     {

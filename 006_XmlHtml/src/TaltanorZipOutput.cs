@@ -7,7 +7,6 @@ using TaltanorUtil;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Collections;
-using Taltanor.Chart.ChartInformation;
 
 namespace XmlHtml
 {

@@ -12,7 +12,7 @@ namespace Tests
         public void WebChartXmlGivesOneChartEachWithScriptOrMessage()
         {
             Environment.CurrentDirectory = Dirs.Bin;
-            workbook wb = MyXmlSerializer<workbook>.FromXmlString(UtilTests.Workbook, "");
+            workbook wb = MyXmlSerializer<workbook>.FromXmlString(File.ReadAllText(Path.Combine(Dirs.Example, "example.xml")), "");
             TaltanorV2WebCharts charts = MainController.Init(Path.Combine(Dirs.Example, "webchart.xml"), "HTML", wb).GenTaltanorV2WebCharts();
 
             Assert.Equal(4, charts.TaltanorV2WebChartCollection.Count);
@@ -20,8 +20,8 @@ namespace Tests
             {
                 TaltanorV2WebChart chart = charts.TaltanorV2WebChartCollection[i];
                 Assert.True(chart.support);
-                Assert.Equal("S1C" + (i + 1), chart.DivId);
-                Assert.Contains("function chart_S1C" + (i + 1) + "(", chart.Value);
+                Assert.Equal("S3C" + (i + 1), chart.DivId);
+                Assert.Contains("function chart_S3C" + (i + 1) + "(", chart.Value);
                 Assert.Contains("tmp.load(", chart.Value);
             }
             TaltanorV2WebChart bubble = charts.TaltanorV2WebChartCollection[3];

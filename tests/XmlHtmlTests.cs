@@ -1,0 +1,128 @@
+using System.IO;
+using Xunit;
+
+namespace Tests
+{
+    public class XmlHtmlTests
+    {
+        /// <summary>
+        /// The repository's example workbook with some texts replaced, in a scratch input folder.
+        /// </summary>
+        static string Workbook(string test, params string[] replace)
+        {
+            string xml = File.ReadAllText(Path.Combine(Dirs.Example, "example.xml"));
+            for (int i = 0; i < replace.Length; i += 2) xml = xml.Replace(replace[i], replace[i + 1]);
+            return Run.Input(test, "example.xml", xml);
+        }
+
+        static string Convert(string input, params string[] args)
+        {
+            string scratch = Path.GetDirectoryName(Path.GetDirectoryName(input));
+            string log;
+            string[] all = new string[args.Length + 5];
+            all[0] = input;
+            all[1] = args.Length > 0 ? args[0] : "tabs";
+            all[2] = Path.Combine(scratch, "out");
+            all[3] = "-ERR";
+            all[4] = Path.Combine(scratch, "err.xml");
+            for (int i = 1; i < args.Length; i++) all[4 + i] = args[i];
+            Assert.Equal(0, Run.Program("XmlHtml.exe", out log, all));
+            return scratch;
+        }
+
+        [Theory]
+        [InlineData("tabs", "class='yui-nav'")]
+        [InlineData("wizard", "switchpanelforwizard.js")]
+        [InlineData("panels", "class=\"msg_head\"")]
+        [InlineData("accordion", "class=\"accordion\"")]
+        public void EachStyleWritesThePageWithItsControls(string style, string marker)
+        {
+            string scratch = Convert(Workbook("style-" + style), style);
+            string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm"));
+            Assert.Contains(marker, page);
+            Assert.Contains("name='XLEW_1_1_2'", page);
+            Assert.Contains("type='checkbox'", page);
+            Assert.Contains("<select name='XLEW_2_1_2'", page);
+            Assert.Contains("<textarea", page);
+            Assert.Contains("href='http://localhost/terms.htm'", page);
+            Assert.Contains("function calc(data)", page);
+            Assert.Contains("function getCookieValues()", page);
+            Assert.Contains("function check_submit(captchastatus)", page);
+            Assert.True(File.Exists(Path.Combine(scratch, "out", "iframe.htm")));
+            Assert.False(Directory.Exists(Path.Combine(scratch, "in")));
+        }
+
+        [Fact]
+        public void SheetStyleOfTheWorkbookOverridesTheArgumentAndNocookieTurnsCookiesOff()
+        {
+            string input = Workbook("sheetstyle", "<lookandfeel>", "<lookandfeel><sheetstyle>panels</sheetstyle>");
+            string page = File.ReadAllText(Path.Combine(Convert(input, "tabs", "nocookie"), "out", "example", "example.htm"));
+            Assert.Contains("class=\"msg_head\"", page);
+        }
+
+        [Fact]
+        public void AspnetWorkbookGetsItsServerCalculation()
+        {
+            string scratch = Convert(Workbook("aspnet", "<outputapplication>html", "<outputapplication>aspnet"));
+            string server = File.ReadAllText(Path.Combine(scratch, "out", "example", "calculation.aspx"));
+            Assert.Contains("data.p2 = data.p1 * 2; Response.Write(stringify(data));};", server);
+            Assert.Contains("function jsonParse(text)", server);
+            Assert.Contains("function populate(co)", File.ReadAllText(Path.Combine(scratch, "out", "example", "example.aspx")));
+        }
+
+        [Fact]
+        public void MailtoFormGetsTemplateMd5AndOneTimePage()
+        {
+            string scratch = Convert(Workbook("mailto"));
+            string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm"));
+            Assert.Contains("name='xl_target2'", page);
+            Assert.DoesNotContain("orders@localhost", page);
+            Assert.Matches("id=\"xl_aux2\" name=\"xl_aux2\" value=\"UEsDB", page);
+            Assert.Matches("id=\"xl_md5\" name=\"xl_md5\" value=\"[A-Za-z0-9+/]{22}==\"", page);
+            string oneTime = File.ReadAllText(Path.Combine(scratch, "out", "example", "example_One_Time.htm"));
+            Assert.DoesNotContain("xl_aux2", oneTime);
+        }
+
+        [Fact]
+        public void ChartsArePlacedInTheirCellsUnderTheEditionGate()
+        {
+            string input = Workbook("charts");
+            File.Copy(Path.Combine(Dirs.Example, "webchart.xml"), Path.Combine(Path.GetDirectoryName(input), "webchart.xml"));
+            string scratch = Convert(input);
+            string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm"));
+            Assert.Contains("function chart_S3C1(bFlag){try{", page);
+            Assert.Contains("function chart_S3C3(bFlag){try{", page);
+            Assert.Contains("support/swfobject.js", page);
+            Assert.Contains("This Chart is supported in Professional Edition only.", page);
+            Assert.Contains("Bubble Chart is not supported", File.ReadAllText(Path.Combine(scratch, "err.xml")));
+        }
+
+        [Fact]
+        public void LiveDataAndUploadModeRunThePageLoadScripts()
+        {
+            string input = Workbook("upload", "<pagetitle>", "<livedata><url>http://localhost/live</url><copyRequestParameter>id</copyRequestParameter></livedata><pagetitle>");
+            string page = File.ReadAllText(Path.Combine(Convert(input, "tabs", "-SSSUPLOAD"), "out", "example", "example.htm"));
+            Assert.Contains("jQuery.jsonp({url: liveUrl", page);
+            Assert.Contains("'id=' + liveMatch[1]", page);
+            Assert.Contains("window.addEventListener(\"load\", function () { postcode();recalc_onclick(\"obj\");", page);
+            Assert.DoesNotContain("[[PageLoad]]", page);
+        }
+
+        [Fact]
+        public void SmartphoneFlagWritesTheMobileWebApp()
+        {
+            string scratch = Convert(Workbook("smartphone"), "tabs", "-smartphone");
+            Assert.Contains("<span class=\"name\">Delivery</span>", File.ReadAllText(Path.Combine(scratch, "out", "example", "index.htm")));
+        }
+
+        [Fact]
+        public void WorkbookThatFailsToLoadGivesTheErrorReport()
+        {
+            string scratch = Convert(Run.Input("bad", "bad.xml", "<workbook><worksheets>"));
+            string report = File.ReadAllText(Path.Combine(scratch, "err.xml"));
+            Assert.Contains("<success result=\"0\" />", report);
+            Assert.Contains("severity=\"Error\"", report);
+            Assert.False(Directory.Exists(Path.Combine(scratch, "out")));
+        }
+    }
+}

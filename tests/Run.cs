@@ -10,8 +10,13 @@ namespace Tests
     {
         public static int Program(string exe, out string output, params string[] args)
         {
-            ProcessStartInfo psi = new ProcessStartInfo("mono", Path.Combine(Dirs.Bin, exe) + " " + string.Join(" ", args));
-            psi.WorkingDirectory = Dirs.Bin;
+            return ProgramFrom(Dirs.Bin, exe, out output, args);
+        }
+
+        public static int ProgramFrom(string programDir, string exe, out string output, params string[] args)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("mono", Path.Combine(programDir, exe) + " " + string.Join(" ", args));
+            psi.WorkingDirectory = programDir;
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
             psi.RedirectStandardError = true;

@@ -77,7 +77,7 @@ namespace ObtaRo
 							// The index is taken after the prompt option was removed, so it
 							// matches the position in the emitted dataProvider.
 							int optionIndex = sh.optionhtmlCollection.IndexOf(op);
-							string strInitVar = string.Format("this.{0}.selectedIndex = {1};", sh.name,optionIndex);
+							string strInitVar = string.Format("this.{0}.selectedIndex = {1};", sh.id,optionIndex);
 							Main.AddInitVariables(strInitVar);
 						}
 					}

@@ -26,7 +26,7 @@ namespace ObtaRo
             TaltanorV2WebCharts = _TaltanorV2WebCharts;
             try
             {
-                string firstControlFunction = Main.postcodeexists == true ? "\"focusfirstcontrol();postcode();\"" : "\"focusfirstcontrol();\"";
+                string firstControlFunction = !string.IsNullOrEmpty(wb.postcode.Value) ? "\"focusfirstcontrol();postcode();\"" : "\"focusfirstcontrol();\"";
                 string html = string.Empty;
                 int count = 0;
                 int maxWidth = 0;

@@ -525,7 +525,7 @@ namespace XmlHtml
                 if (outputapplication == "flex")
                 {
                     // to handle the wizardsequence reading 
-                    outputStyle = !string.IsNullOrEmpty(wb.lookandfeel.sheetstyle.ToLower()) ? wb.lookandfeel.sheetstyle.ToLower() : "tabs";
+                    outputStyle = !string.IsNullOrEmpty(wb.lookandfeel.sheetstyle) ? wb.lookandfeel.sheetstyle.ToLower() : "tabs";
                     ObtaRo.Main.ProcessXmlForFlex(wb, outputPathName, xmlFileName, outputStyle, _TaltanorV2WebCharts, ActualActionValue, sbTemplate.ToString());
                     StringBuilder sb = new StringBuilder();
                     string fileName = Path.GetFileNameWithoutExtension(xmlFileName);

@@ -1,0 +1,83 @@
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Xml;
+using Xunit;
+
+namespace Tests
+{
+    public class FlexTests
+    {
+        static string FlexWorkbook(string test, params string[] replace)
+        {
+            string xml = File.ReadAllText(Path.Combine(Dirs.Example, "example.xml")).Replace("<outputapplication>html", "<outputapplication>flex");
+            for (int i = 0; i < replace.Length; i += 2) xml = xml.Replace(replace[i], replace[i + 1]);
+            return Run.Input(test, "example.xml", xml);
+        }
+
+        static string Convert(string input, string programDir = null)
+        {
+            string scratch = Path.GetDirectoryName(Path.GetDirectoryName(input));
+            string log;
+            Assert.Equal(0, Run.ProgramFrom(programDir ?? Dirs.Bin, "XmlHtml.exe", out log, input, "tabs", Path.Combine(scratch, "out"), "-ERR", Path.Combine(scratch, "err.xml")));
+            return scratch;
+        }
+
+        static void CopyFolder(string source, string target)
+        {
+            Directory.CreateDirectory(target);
+            foreach (string file in Directory.GetFiles(source)) File.Copy(file, Path.Combine(target, Path.GetFileName(file)));
+            foreach (string folder in Directory.GetDirectories(source)) CopyFolder(folder, Path.Combine(target, Path.GetFileName(folder)));
+        }
+
+        [Fact]
+        public void FlexWorkbookIsCompiledIntoItsPagesAndZip()
+        {
+            string scratch = Convert(FlexWorkbook("flex"));
+            string app = Path.Combine(scratch, "out", "example");
+            Assert.True(File.Exists(Path.Combine(app, "example.swf")));
+            Assert.Contains("data=\"example.swf\"", File.ReadAllText(Path.Combine(app, "example.htm")));
+            Assert.Contains("data=\"example.swf\"", File.ReadAllText(Path.Combine(app, "example-mini.htm")));
+            using (ZipArchive zip = ZipFile.OpenRead(Path.Combine(scratch, "out", "example.zip")))
+            {
+                Assert.Contains("example.swf", zip.Entries.Select(e => e.FullName));
+            }
+            Assert.DoesNotContain("severity=\"Error\"", File.ReadAllText(Path.Combine(scratch, "err.xml")));
+        }
+
+        [Fact]
+        public void WithoutJavaTheFormIsLeftUncompiledAndReported()
+        {
+            string program = Path.Combine(Dirs.Scratch("nojava-program"), "bin");
+            CopyFolder(Dirs.Bin, program);
+            Directory.Delete(Path.Combine(program, "jre"), true);
+            CopyFolder(Path.Combine(Dirs.Bin, "..", "FlexSupportFiles"), Path.Combine(program, "..", "FlexSupportFiles"));
+
+            string scratch = Convert(FlexWorkbook("nojava", "id=\"XLEW_2_1_2\" name=\"XLEW_2_1_2\"", "id=\"XLEW_2_1_2\" name=\"Country\""), program);
+            Assert.Contains("Java Runtime Environment is not installed", File.ReadAllText(Path.Combine(scratch, "err.xml")));
+            string app = Path.Combine(scratch, "out", "example");
+            Assert.False(File.Exists(Path.Combine(app, "example.swf")));
+
+            XmlDocument form = new XmlDocument();
+            form.Load(Path.Combine(app, "MainForm.mxml"));
+            string mxml = form.OuterXml;
+            Assert.Contains("<taltanor:TaltanorTextInput id=\"XLEW_1_1_2\"", mxml);
+            Assert.Contains("<mx:CheckBox id=\"XLEW_1_4_2\"", mxml);
+            Assert.Contains("<mx:ComboBox width=\"100%\" id=\"XLEW_2_1_2\"", mxml);
+            Assert.Contains("this.XLEW_2_1_2.selectedIndex = 1;", mxml);
+            Assert.Contains("<mx:TextArea id=\"XLEW_2_2_2\"", mxml);
+            Assert.Contains("text=\"Read the terms\"", mxml);
+            Assert.Contains("change=\"focusfirstcontrol();\"", mxml);
+            Assert.True(File.Exists(Path.Combine(app, "com", "taltanor", "TaltanorGridItem.as")));
+        }
+
+        [Fact]
+        public void CompileThatFailsWritesTheErrorLog()
+        {
+            string scratch = Convert(FlexWorkbook("flexfail", "font-size:10pt;background", "font-family:\"A & B\";background"));
+            string log = File.ReadAllText(Path.Combine(scratch, "out", "example", "errorinfo.log"));
+            Assert.Contains("MainForm.mxml", log);
+            Assert.Contains("Errors logged in file", File.ReadAllText(Path.Combine(scratch, "err.xml")));
+        }
+    }
+}

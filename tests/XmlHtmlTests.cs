@@ -45,6 +45,12 @@ namespace Tests
             Assert.Contains("<select name='XLEW_2_1_2'", page);
             Assert.Contains("<textarea", page);
             Assert.Contains("href='http://localhost/terms.htm'", page);
+            Assert.Contains("type='radio' id='XLEW_2_5_2$2'", page);
+            Assert.Contains("slider-bg-horiz1", page);
+            Assert.Contains("new YAHOO.widget.Dialog(cont_id", page);
+            Assert.Contains("SetRatingStart('5',5,'XLEW_2_8_2'", page);
+            Assert.Contains("<div id=\"myDialog\">", page);
+            Assert.Contains("reqlist = new Array(\"panel2^XLEW_2_4_2\")", page);
             Assert.Contains("function calc(data)", page);
             Assert.Contains("function getCookieValues()", page);
             Assert.Contains("function check_submit(captchastatus)", page);

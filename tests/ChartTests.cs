@@ -13,9 +13,15 @@ namespace Tests
         {
             Environment.CurrentDirectory = Dirs.Bin;
             workbook wb = MyXmlSerializer<workbook>.FromXmlString(File.ReadAllText(Path.Combine(Dirs.Example, "example.xml")), "");
-            TaltanorV2WebCharts charts = MainController.Init(Path.Combine(Dirs.Example, "webchart.xml"), "HTML", wb).GenTaltanorV2WebCharts();
+            // A fifth chart, a column chart with a secondary axis.
+            string xml = File.ReadAllText(Path.Combine(Dirs.Example, "webchart.xml"));
+            int start = xml.IndexOf("    <WebChart Index=\"1\""), end = xml.IndexOf("    <WebChart Index=\"2\"");
+            string secondary = xml.Substring(start, end - start).Replace("Index=\"1\"", "Index=\"5\"").Replace("</PlotArea>", "<Axis><Placement>Right</Placement><AxisID>2</AxisID><Type>Value</Type></Axis></PlotArea>");
+            string webchart = Path.Combine(Dirs.Scratch("charts"), "webchart.xml");
+            File.WriteAllText(webchart, xml.Replace("  </WorkSheet>", secondary + "  </WorkSheet>"));
+            TaltanorV2WebCharts charts = MainController.Init(webchart, "HTML", wb).GenTaltanorV2WebCharts();
 
-            Assert.Equal(4, charts.TaltanorV2WebChartCollection.Count);
+            Assert.Equal(5, charts.TaltanorV2WebChartCollection.Count);
             for (int i = 0; i < 3; i++)
             {
                 TaltanorV2WebChart chart = charts.TaltanorV2WebChartCollection[i];
@@ -27,6 +33,7 @@ namespace Tests
             TaltanorV2WebChart bubble = charts.TaltanorV2WebChartCollection[3];
             Assert.False(bubble.support);
             Assert.Equal("Bubble Chart is not supported", bubble.Message);
+            Assert.Equal("Secondary Axis is is not supported in Chart.", charts.TaltanorV2WebChartCollection[4].Message);
             Assert.Contains("support/swfobject.js", charts.References);
             Assert.Contains("OFC", charts.ChartTypes.ToArray());
         }

@@ -62,8 +62,12 @@ namespace Tests
         public void SheetStyleOfTheWorkbookOverridesTheArgumentAndNocookieTurnsCookiesOff()
         {
             string input = Workbook("sheetstyle", "<lookandfeel>", "<lookandfeel><sheetstyle>panels</sheetstyle>");
-            string page = File.ReadAllText(Path.Combine(Convert(input, "tabs", "nocookie"), "out", "example", "example.htm"));
+            string scratch = Path.GetDirectoryName(Path.GetDirectoryName(input));
+            string log;
+            Assert.Equal(0, Run.Program("XmlHtml.exe", out log, "-V", input, "tabs", Path.Combine(scratch, "out"), "-ERR", Path.Combine(scratch, "err.xml"), "nocookie"));
+            string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm"));
             Assert.Contains("class=\"msg_head\"", page);
+            Assert.DoesNotContain("getCookieValues", page);
         }
 
         [Fact]

@@ -125,14 +125,9 @@ namespace TaltanorUtil
         /// </summary>
         public static bool CheckButtonExists(string outputstyle, texts texts)
         {
-            string[] captions = { texts.update, texts.reset, texts.print, texts.printall, texts.submit };
-            if (outputstyle == "wizard")
-                captions = new string[] { texts.update, texts.reset, texts.print, texts.printall, texts.submit, texts.next, texts.previous, texts.finish, texts.cancel };
-            foreach (string caption in captions)
-            {
-                if (!String.IsNullOrEmpty(caption)) return true;
-            }
-            return false;
+            string captions = texts.update + texts.reset + texts.print + texts.printall + texts.submit;
+            if (outputstyle == "wizard") captions += texts.next + texts.previous + texts.finish + texts.cancel;
+            return captions.Length > 0;
         }
 
         /// <summary>

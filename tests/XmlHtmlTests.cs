@@ -56,6 +56,22 @@ namespace Tests
             Assert.Contains("function check_submit(captchastatus)", page);
             Assert.True(File.Exists(Path.Combine(scratch, "out", "iframe.htm")));
             Assert.False(Directory.Exists(Path.Combine(scratch, "in")));
+            // The mailto form gets its encoded template, the template's MD5 and a one-time page.
+            Assert.Contains("name='xl_target2'", page);
+            Assert.DoesNotContain("orders@localhost", page);
+            Assert.Matches("id=\"xl_aux2\" name=\"xl_aux2\" value=\"UEsDB", page);
+            Assert.Matches("id=\"xl_md5\" name=\"xl_md5\" value=\"[A-Za-z0-9+/]{22}==\"", page);
+            Assert.DoesNotContain("xl_aux2", File.ReadAllText(Path.Combine(scratch, "out", "example", "example_One_Time.htm")));
+        }
+
+        [Fact]
+        public void RunEmailTestSubmitsTheFormOnLoad()
+        {
+            string input = Workbook("emailtest");
+            string scratch = Path.GetDirectoryName(Path.GetDirectoryName(input));
+            string log;
+            Assert.Equal(0, Run.Program("XmlHtml.exe", out log, "-RUNEMAILTEST", "send", input, "tabs", Path.Combine(scratch, "out"), "-ERR", Path.Combine(scratch, "err.xml")));
+            Assert.Contains("document.formc.submit();' onunload=", File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm")));
         }
 
         [Fact]
@@ -78,19 +94,6 @@ namespace Tests
             Assert.Contains("data.p2 = data.p1 * 2; Response.Write(stringify(data));};", server);
             Assert.Contains("function jsonParse(text)", server);
             Assert.Contains("function populate(co)", File.ReadAllText(Path.Combine(scratch, "out", "example", "example.aspx")));
-        }
-
-        [Fact]
-        public void MailtoFormGetsTemplateMd5AndOneTimePage()
-        {
-            string scratch = Convert(Workbook("mailto"));
-            string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm"));
-            Assert.Contains("name='xl_target2'", page);
-            Assert.DoesNotContain("orders@localhost", page);
-            Assert.Matches("id=\"xl_aux2\" name=\"xl_aux2\" value=\"UEsDB", page);
-            Assert.Matches("id=\"xl_md5\" name=\"xl_md5\" value=\"[A-Za-z0-9+/]{22}==\"", page);
-            string oneTime = File.ReadAllText(Path.Combine(scratch, "out", "example", "example_One_Time.htm"));
-            Assert.DoesNotContain("xl_aux2", oneTime);
         }
 
         [Fact]

@@ -495,8 +495,8 @@ isPdfPrinting = false;
                 SaveFile(fileString, outputpath, origFilename + ".mxml", false, path, false, filename);
                 bool isvalidationexists = lstValidatingCtrl.Count>0? true:false;
 
-                ObtaRoCopyComponents.CopyComponents(Path.Combine(strfullname, "..\\FlexSupportFiles\\com\\taltanor"), outputpath + "\\" + outputfolder, isvalidationexists, bCaptchadisplay);
-                ObtaRoCopyComponents.CopyFolder(Path.Combine(strfullname, "..\\FlexSupportFiles\\wizard"), outputpath + "\\" + outputfolder + "\\wizard");
+                ObtaRoCopyComponents.CopyComponents(strfullname + ".\\..\\FlexSupportFiles\\com\\taltanor", outputpath + "\\" + outputfolder, isvalidationexists, bCaptchadisplay);
+                ObtaRoCopyComponents.CopyFolder(strfullname + ".\\..\\FlexSupportFiles\\wizard", outputpath + "\\" + outputfolder + "\\wizard");
                 FileGrinder.Copy(strfullname, outputpath, outputfolder, "powered-by-fenlavik_small.png");
                 int compileResult = MxmlProcessor.Compile(outputpath + "\\" + filename, origFilename);
                 // A result of 404 ends the run here, so no HTML pages, cleanup or zip are
@@ -615,7 +615,7 @@ isPdfPrinting = false;
                         // file's folder.
                         if (listitem == "Dialog.mxml" || listitem == "CaptchaDialog.mxml" || listitem == "Feeder.as" || listitem == "Collection.as" || listitem == "GridKeyNavigator.as")
                         {
-                            inputpath = Path.Combine(strfullname, "..\\FlexSupportFiles");
+                            inputpath = strfullname + ".\\..\\FlexSupportFiles";
                         }
                         File.Copy(inputpath + "\\" + listitem, outputpath + "\\" + foldername + "\\" + listitem);
                     }

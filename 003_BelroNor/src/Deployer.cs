@@ -86,7 +86,7 @@ namespace BelroNor
                 {
                     // Queued folder keys are relative to the execution path, unlike queued file
                     // keys, which are used as given.
-                    CopyFolder(Path.Combine(AppContext.ExecutionPath, item.Key), Path.Combine(strTargetPath, item.Value));
+                    CopyFolder(AppContext.ExecutionPath + item.Key, Path.Combine(strTargetPath, item.Value));
                 }
             }
         }

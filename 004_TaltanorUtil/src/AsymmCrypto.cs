@@ -5,8 +5,9 @@ using System.Text;
 namespace TaltanorUtil
 {
     /// <summary>
-    /// Encrypts a value with the submit service's public RSA key, so that only the service can
-    /// read it back. The result is Base64 text.
+    /// Encrypts a value with a public RSA key, so that only the holder of the private key can
+    /// read it back. The result is Base64 text. The key was made for this project; the submit
+    /// service's own key is not part of it.
     /// </summary>
     public static class AsymmCrypto
     {

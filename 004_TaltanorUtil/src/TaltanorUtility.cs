@@ -204,20 +204,12 @@ namespace TaltanorUtil
         }
 
         /// <summary>
-        /// Joins the controls gathered for one cell as the mode says, and empties the basket.
+        /// Joins the controls gathered for one cell, and empties the basket.
         /// </summary>
         public static string WrapMultipleControls(ref List<string> controls, ControlWrappingMode mode)
         {
             StringBuilder sb = new StringBuilder();
-            if (mode == ControlWrappingMode.Table) sb.Append("<table cellspacing='0' cellpadding='0'><tr>");
-            foreach (string control in controls)
-            {
-                if (mode == ControlWrappingMode.Table) sb.Append("<td>" + control + "</td>");
-                else if (mode == ControlWrappingMode.Div) sb.Append("<div>" + control + "</div>");
-                else if (mode == ControlWrappingMode.Span) sb.Append("<span>" + control + "</span>");
-                else sb.Append(control);
-            }
-            if (mode == ControlWrappingMode.Table) sb.Append("</tr></table>");
+            foreach (string control in controls) sb.Append(control);
             controls.Clear();
             return sb.ToString();
         }

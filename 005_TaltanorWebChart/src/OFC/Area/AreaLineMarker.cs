@@ -4,14 +4,6 @@ namespace Taltanor.WebChart.OFC.Area
 {
     public partial class AreaLineMarker :IOfcType
     {
-        private static AreaLineMarker _LineMarker;
-
-        public static AreaLineMarker Init()
-        {
-            if (_LineMarker == null) _LineMarker = new AreaLineMarker();
-            return _LineMarker;
-        }
-
         /// <summary>
         /// Area series like AreaLinePoint, each with its markers' dot style.
         /// </summary>

@@ -10,9 +10,7 @@ namespace Tests
     {
         static string FlexWorkbook(string test, params string[] replace)
         {
-            string xml = File.ReadAllText(Path.Combine(Dirs.Example, "example.xml")).Replace("<outputapplication>html", "<outputapplication>flex");
-            for (int i = 0; i < replace.Length; i += 2) xml = xml.Replace(replace[i], replace[i + 1]);
-            return Run.Input(test, "example.xml", xml);
+            return Run.Example(test, new[] { "<outputapplication>html", "<outputapplication>flex" }.Concat(replace).ToArray());
         }
 
         static string Convert(string input, string programDir = null)
@@ -37,7 +35,7 @@ namespace Tests
             string app = Path.Combine(scratch, "out", "example");
             Assert.True(File.Exists(Path.Combine(app, "example.swf")));
             Assert.Contains("data=\"example.swf\"", File.ReadAllText(Path.Combine(app, "example.htm")));
-            Assert.Contains("data=\"example.swf\"", File.ReadAllText(Path.Combine(app, "example-mini.htm")));
+            Assert.Contains("data=\"example.swf\" width=\"227\" height=\"227\"", File.ReadAllText(Path.Combine(app, "example-mini.htm")));
             using (ZipArchive zip = ZipFile.OpenRead(Path.Combine(scratch, "out", "example.zip")))
             {
                 Assert.Contains("example.swf", zip.Entries.Select(e => e.FullName));

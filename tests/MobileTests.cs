@@ -8,7 +8,7 @@ namespace Tests
         [Fact]
         public void MockMobileWritesTheWebAppWithEveryControl()
         {
-            string input = Run.Input("mobile", "example.xml", File.ReadAllText(Path.Combine(Dirs.Example, "example.xml")));
+            string input = Run.Example("mobile");
             string output = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(input)), "out");
             string log;
             Assert.Equal(0, Run.Program("MockMobile.exe", out log, input, output));
@@ -24,6 +24,10 @@ namespace Tests
             Assert.Contains("href=\"http://localhost/terms.htm\"", page);
             Assert.Contains("name='xl_target2'", page);
             Assert.DoesNotContain("[xl_aux2]", page);
+            Assert.Contains("<img src = 'bank.png'", page);
+            Assert.Contains("name=\"xl_templateimages\" value=\"1\"", page);
+            Assert.Contains("bank.png", Run.TemplateFiles(page));
+            Assert.True(File.Exists(Path.Combine(output, "assets", "images", "home-refresh.png")));
             Assert.True(File.Exists(Path.Combine(output, "assets", "style.css")));
             Assert.True(File.Exists(Path.Combine(output, "assets", "bookmark_bubble-min.js")));
             Assert.True(File.Exists(Path.Combine(output, "iw.manifest")));

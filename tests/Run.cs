@@ -1,5 +1,8 @@
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace Tests
 {
@@ -41,6 +44,31 @@ namespace Tests
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllText(path, xml);
             return path;
+        }
+
+        /// <summary>
+        /// The repository's example workbook with some texts replaced, and its image, in a fresh
+        /// scratch input folder.
+        /// </summary>
+        public static string Example(string test, params string[] replace)
+        {
+            string xml = File.ReadAllText(Path.Combine(Dirs.Example, "example.xml"));
+            for (int i = 0; i < replace.Length; i += 2) xml = xml.Replace(replace[i], replace[i + 1]);
+            string path = Input(test, "example.xml", xml);
+            File.Copy(Path.Combine(Dirs.Example, "bank.png"), Path.Combine(Path.GetDirectoryName(path), "bank.png"));
+            return path;
+        }
+
+        /// <summary>
+        /// The names of the files in the submit template that a page carries in its xl_aux2 field.
+        /// </summary>
+        public static string[] TemplateFiles(string page)
+        {
+            string encoded = Regex.Match(page, "name=\"xl_aux2\" value=[\"']([^\"']*)").Groups[1].Value;
+            using (ZipArchive zip = new ZipArchive(new MemoryStream(System.Convert.FromBase64String(encoded))))
+            {
+                return zip.Entries.Select(e => e.FullName).ToArray();
+            }
         }
     }
 }

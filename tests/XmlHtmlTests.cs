@@ -5,16 +5,6 @@ namespace Tests
 {
     public class XmlHtmlTests
     {
-        /// <summary>
-        /// The repository's example workbook with some texts replaced, in a scratch input folder.
-        /// </summary>
-        static string Workbook(string test, params string[] replace)
-        {
-            string xml = File.ReadAllText(Path.Combine(Dirs.Example, "example.xml"));
-            for (int i = 0; i < replace.Length; i += 2) xml = xml.Replace(replace[i], replace[i + 1]);
-            return Run.Input(test, "example.xml", xml);
-        }
-
         static string Convert(string input, params string[] args)
         {
             string scratch = Path.GetDirectoryName(Path.GetDirectoryName(input));
@@ -32,12 +22,12 @@ namespace Tests
 
         [Theory]
         [InlineData("tabs", "class='yui-nav'")]
-        [InlineData("wizard", "switchpanelforwizard.js")]
+        [InlineData("wizard", "case \"panel2\":document.getElementById(\"XLEW_2_2_2\").select();")]
         [InlineData("panels", "class=\"msg_head\"")]
         [InlineData("accordion", "class=\"accordion\"")]
         public void EachStyleWritesThePageWithItsControls(string style, string marker)
         {
-            string scratch = Convert(Workbook("style-" + style), style);
+            string scratch = Convert(Run.Example("style-" + style), style);
             string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm"));
             Assert.Contains(marker, page);
             Assert.Contains("name='XLEW_1_1_2'", page);
@@ -56,18 +46,20 @@ namespace Tests
             Assert.Contains("function check_submit(captchastatus)", page);
             Assert.True(File.Exists(Path.Combine(scratch, "out", "iframe.htm")));
             Assert.False(Directory.Exists(Path.Combine(scratch, "in")));
-            // The mailto form gets its encoded template, the template's MD5 and a one-time page.
+            // The mailto form gets its encoded template, with the workbook's image in it, the
+            // template's MD5 and a one-time page.
             Assert.Contains("name='xl_target2'", page);
             Assert.DoesNotContain("orders@localhost", page);
             Assert.Matches("id=\"xl_aux2\" name=\"xl_aux2\" value=\"UEsDB", page);
             Assert.Matches("id=\"xl_md5\" name=\"xl_md5\" value=\"[A-Za-z0-9+/]{22}==\"", page);
+            Assert.Contains("bank.gif", Run.TemplateFiles(page));
             Assert.DoesNotContain("xl_aux2", File.ReadAllText(Path.Combine(scratch, "out", "example", "example_One_Time.htm")));
         }
 
         [Fact]
         public void RunEmailTestSubmitsTheFormOnLoad()
         {
-            string input = Workbook("emailtest");
+            string input = Run.Example("emailtest");
             string scratch = Path.GetDirectoryName(Path.GetDirectoryName(input));
             string log;
             Assert.Equal(0, Run.Program("XmlHtml.exe", out log, "-RUNEMAILTEST", "send", input, "tabs", Path.Combine(scratch, "out"), "-ERR", Path.Combine(scratch, "err.xml")));
@@ -77,7 +69,7 @@ namespace Tests
         [Fact]
         public void SheetStyleOfTheWorkbookOverridesTheArgumentAndNocookieTurnsCookiesOff()
         {
-            string input = Workbook("sheetstyle", "<lookandfeel>", "<lookandfeel><sheetstyle>panels</sheetstyle>");
+            string input = Run.Example("sheetstyle", "<lookandfeel>", "<lookandfeel><sheetstyle>panels</sheetstyle>");
             string scratch = Path.GetDirectoryName(Path.GetDirectoryName(input));
             string log;
             Assert.Equal(0, Run.Program("XmlHtml.exe", out log, "-V", input, "tabs", Path.Combine(scratch, "out"), "-ERR", Path.Combine(scratch, "err.xml"), "nocookie"));
@@ -89,7 +81,7 @@ namespace Tests
         [Fact]
         public void AspnetWorkbookGetsItsServerCalculation()
         {
-            string scratch = Convert(Workbook("aspnet", "<outputapplication>html", "<outputapplication>aspnet"));
+            string scratch = Convert(Run.Example("aspnet", "<outputapplication>html", "<outputapplication>aspnet"));
             string server = File.ReadAllText(Path.Combine(scratch, "out", "example", "calculation.aspx"));
             Assert.Contains("data.p2 = data.p1 * 2; Response.Write(stringify(data));};", server);
             Assert.Contains("function jsonParse(text)", server);
@@ -99,7 +91,7 @@ namespace Tests
         [Fact]
         public void ChartsArePlacedInTheirCellsUnderTheEditionGate()
         {
-            string input = Workbook("charts");
+            string input = Run.Example("charts");
             File.Copy(Path.Combine(Dirs.Example, "webchart.xml"), Path.Combine(Path.GetDirectoryName(input), "webchart.xml"));
             string scratch = Convert(input);
             string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm"));
@@ -108,15 +100,22 @@ namespace Tests
             Assert.Contains("support/swfobject.js", page);
             Assert.Contains("This Chart is supported in Professional Edition only.", page);
             Assert.Contains("Bubble Chart is not supported", File.ReadAllText(Path.Combine(scratch, "err.xml")));
+
+            input = Run.Example("charts-community", "<pagetitle>", "<edition>community</edition><pagetitle>");
+            File.Copy(Path.Combine(Dirs.Example, "webchart.xml"), Path.Combine(Path.GetDirectoryName(input), "webchart.xml"));
+            page = File.ReadAllText(Path.Combine(Convert(input), "out", "example", "example.htm"));
+            Assert.Contains("This Chart is supported in Professional Edition only.", page);
         }
 
         [Fact]
         public void LiveDataAndUploadModeRunThePageLoadScripts()
         {
-            string input = Workbook("upload", "<pagetitle>", "<livedata><url>http://localhost/live</url><copyRequestParameter>id</copyRequestParameter></livedata><pagetitle>");
+            string input = Run.Example("upload", "<pagetitle>", "<livedata><url>http://localhost/live</url><copyRequestParameter>id,o'k</copyRequestParameter></livedata><pagetitle>");
             string page = File.ReadAllText(Path.Combine(Convert(input, "tabs", "-SSSUPLOAD"), "out", "example", "example.htm"));
             Assert.Contains("jQuery.jsonp({url: liveUrl", page);
             Assert.Contains("'id=' + liveMatch[1]", page);
+            Assert.Contains("new RegExp('[?&]o\\'k=([^&]*)')", page);
+            Assert.Contains("'o\\'k=' + liveMatch[1]", page);
             Assert.Contains("window.addEventListener(\"load\", function () { postcode();recalc_onclick(\"obj\");", page);
             Assert.DoesNotContain("[[PageLoad]]", page);
         }
@@ -124,8 +123,10 @@ namespace Tests
         [Fact]
         public void SmartphoneFlagWritesTheMobileWebApp()
         {
-            string scratch = Convert(Workbook("smartphone"), "tabs", "-smartphone");
-            Assert.Contains("<span class=\"name\">Delivery</span>", File.ReadAllText(Path.Combine(scratch, "out", "example", "index.htm")));
+            string scratch = Convert(Run.Example("smartphone", "<pagetitle>", "<max_total_image_sizes>10</max_total_image_sizes><pagetitle>"), "tabs", "-smartphone");
+            string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "index.htm"));
+            Assert.Contains("<span class=\"name\">Delivery</span>", page);
+            Assert.Contains("name=\"xl_templateimages\" value=\"0\"", page);
         }
 
         [Fact]

@@ -45,7 +45,7 @@ namespace BelroNor
             {
                 // The image flag sent with the form records whether user images were small enough
                 // to be copied along with the template.
-                bool loadImages = TaltanorUtility.CheckImageSizes(AppContext.TotalImagesSize, Path.GetDirectoryName(strFileName));
+                bool loadImages = TaltanorUtility.CheckImageSizes(AppContext.TotalImagesSize, strSourcePath);
                 if (loadImages)
                 {
                     xl_templateimages = "<input type=\"hidden\" id=\"xl_templateimages\" name=\"xl_templateimages\" value=\"1\">";

@@ -157,7 +157,7 @@ namespace TaltanorUtil
         }
 
         /// <summary>
-        /// The id of the sheet's first input, select or textarea, or "" when it has none.
+        /// The id of the sheet's first text input or textarea, or "" when it has none.
         /// </summary>
         public static string GetFirstControl(worksheet ws)
         {
@@ -165,8 +165,7 @@ namespace TaltanorUtil
             {
                 foreach (cell c in r.cellCollection)
                 {
-                    if (c.__inputhtml != null && !String.IsNullOrEmpty(c.__inputhtml.id) && c.__inputhtml.type != "hidden") return c.__inputhtml.id;
-                    if (c.__selecthtml != null && !String.IsNullOrEmpty(c.__selecthtml.id)) return c.__selecthtml.id;
+                    if (c.__inputhtml != null && !String.IsNullOrEmpty(c.__inputhtml.id) && ("" + c.__inputhtml.type).ToUpper() == "TEXT") return c.__inputhtml.id;
                     if (c.__textareahtml != null && !String.IsNullOrEmpty(c.__textareahtml.id)) return c.__textareahtml.id;
                 }
             }
@@ -224,12 +223,12 @@ namespace TaltanorUtil
         }
 
         /// <summary>
-        /// The edition gate for charts: the standard edition ("std") has only bar, column and pie
-        /// charts; the other editions have every type.
+        /// The edition gate for charts: only the professional edition ("pro") has every type; any
+        /// other edition, or none, has only bar, column and pie charts.
         /// </summary>
         public static bool IsChartSupported(string edition, string type, string subType2)
         {
-            if (!String.IsNullOrEmpty(edition) && edition.ToLower() != "std") return true;
+            if (!String.IsNullOrEmpty(edition) && edition.ToLower() == "pro") return true;
             string chartType = (type ?? "").ToLower();
             return chartType == "bar" || chartType == "column" || chartType == "pie";
         }

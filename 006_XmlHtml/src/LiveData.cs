@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace XmlHtml
 {
@@ -18,13 +19,13 @@ namespace XmlHtml
         public static StringBuilder getScript(string url, string copyRequestParameter, string when)
         {
             StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("var liveUrl = '{0}';", url.Replace("\\", "\\\\").Replace("'", "\\'"));
+            sb.AppendFormat("var liveUrl = '{0}';", Quote(url));
             if (!string.IsNullOrEmpty(copyRequestParameter))
             {
                 foreach (string name in copyRequestParameter.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
-                    sb.AppendFormat("var liveMatch = new RegExp('[?&]{0}=([^&]*)').exec(window.location.search);", name.Trim());
-                    sb.AppendFormat("if (liveMatch) liveUrl += (liveUrl.indexOf('?') < 0 ? '?' : '&') + '{0}=' + liveMatch[1];", name.Trim());
+                    sb.AppendFormat("var liveMatch = new RegExp('[?&]{0}=([^&]*)').exec(window.location.search);", Quote(Regex.Escape(name.Trim())));
+                    sb.AppendFormat("if (liveMatch) liveUrl += (liveUrl.indexOf('?') < 0 ? '?' : '&') + '{0}=' + liveMatch[1];", Quote(name.Trim()));
                 }
             }
             sb.Append("function loadLiveData(){jQuery.jsonp({url: liveUrl, callbackParameter: 'callback', success: function(data){");
@@ -38,6 +39,14 @@ namespace XmlHtml
                 sb.AppendFormat("setInterval(loadLiveData, {0});", seconds * 1000);
             }
             return sb;
+        }
+
+        /// <summary>
+        /// The text as it stands inside a single-quoted script string.
+        /// </summary>
+        static string Quote(string text)
+        {
+            return text.Replace("\\", "\\\\").Replace("'", "\\'");
         }
     }
 }

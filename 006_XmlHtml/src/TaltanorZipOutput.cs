@@ -433,12 +433,13 @@ namespace XmlHtml
             string finalimagename = string.Empty;
             try
             {
-                Bitmap bm = new Bitmap(imagepath + "\\" + imgname);
+                imagepath = imagepath.Replace('\\', Path.DirectorySeparatorChar);
+                Bitmap bm = new Bitmap(imagepath + Path.DirectorySeparatorChar + imgname);
                 string type = Path.GetExtension(imgname).ToUpper();
                 if (type.Contains("BMP"))
                 {
                     finalimagename = Path.GetFileNameWithoutExtension(imgname) + ".jpg";
-                    // imagepath already ends with a backslash, so no separator is added here.
+                    // imagepath already ends with a separator, so none is added here.
                     bm.Save(imagepath + finalimagename, ImageFormat.Jpeg);
                     // Every occurrence of the old file name in the template text is replaced,
                     // including any that appear inside longer names.

@@ -9,7 +9,7 @@ namespace BelroNor.IPhone
     {
         public static void CopyUserImages(string strSourcePath, string strFileName, string strTargetPath)
         {
-            TaltanorGenerateEmailTemplateEncodedString.CopyInputImages(strSourcePath, strTargetPath, true);
+            BelroNor.Util.FileManager.CopyImage(strSourcePath, strTargetPath);
         }
 
         public static string Create(string strFileName, string strTargetPath, string strTemplate)

@@ -42,6 +42,11 @@ package wizard.controls
             return steps.selectedIndex;
         }
 
+        public function set selectedIndex(value:int):void
+        {
+            showStep(value);
+        }
+
         override protected function createChildren():void
         {
             super.createChildren();

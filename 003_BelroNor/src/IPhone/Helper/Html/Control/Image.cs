@@ -32,8 +32,15 @@ namespace BelroNor.IPhone.Helper.Html.Control
     /// <summary>
     /// The declarations of an image panel's style attribute, by property name.
     /// </summary>
-    public class ImageSpanStyle : Dictionary<string, string>
+    public class ImageSpanStyle
     {
+        private readonly Dictionary<string, string> _declarations = new Dictionary<string, string>();
+
+        public string this[string property]
+        {
+            get { string value; return _declarations.TryGetValue(property.ToLower(), out value) ? value : null; }
+        }
+
         public static ImageSpanStyle GetObject(string style)
         {
             ImageSpanStyle result = new ImageSpanStyle();
@@ -41,7 +48,7 @@ namespace BelroNor.IPhone.Helper.Html.Control
             {
                 int colon = declaration.IndexOf(':');
                 if (colon > 0)
-                    result[declaration.Substring(0, colon).Trim().ToLower()] = declaration.Substring(colon + 1).Trim();
+                    result._declarations[declaration.Substring(0, colon).Trim().ToLower()] = declaration.Substring(colon + 1).Trim();
             }
             return result;
         }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Tests
@@ -46,6 +47,16 @@ namespace Tests
             Assert.Contains("function check_submit(captchastatus)", page);
             Assert.True(File.Exists(Path.Combine(scratch, "out", "iframe.htm")));
             Assert.False(Directory.Exists(Path.Combine(scratch, "in")));
+            // Every script, style and image the page links is in its folder, but the chart player
+            // and radiobuttonfunctions.js, which the program folder does not hold.
+            MatchCollection links = Regex.Matches(page, "(?:src=|href=|url\\()['\"]?((?:support|YUI)/[^'\")]+)");
+            Assert.NotEmpty(links);
+            foreach (Match link in links)
+            {
+                string file = link.Groups[1].Value;
+                if (file != "support/taltanorOfc2.swf" && file != "support/radiobuttonfunctions.js")
+                    Assert.True(File.Exists(Path.Combine(scratch, "out", "example", file)), file);
+            }
             // The mailto form gets its encoded template, with the workbook's image in it, the
             // template's MD5 and a one-time page.
             Assert.Contains("name='xl_target2'", page);
@@ -111,7 +122,9 @@ namespace Tests
         public void LiveDataAndUploadModeRunThePageLoadScripts()
         {
             string input = Run.Example("upload", "<pagetitle>", "<livedata><url>http://localhost/live</url><copyRequestParameter>id,o'k</copyRequestParameter></livedata><pagetitle>");
-            string page = File.ReadAllText(Path.Combine(Convert(input, "tabs", "-SSSUPLOAD"), "out", "example", "example.htm"));
+            string scratch = Convert(input, "tabs", "-SSSUPLOAD");
+            string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm"));
+            Assert.True(File.Exists(Path.Combine(scratch, "out", "example", "support", "jquery.jsonp-2.1.3.min.js")));
             Assert.Contains("jQuery.jsonp({url: liveUrl", page);
             Assert.Contains("'id=' + liveMatch[1]", page);
             Assert.Contains("new RegExp('[?&]o\\'k=([^&]*)')", page);

@@ -6,7 +6,8 @@ function onEnterPress(id) {
     var e = window.event || onEnterPress.caller.arguments[0];
     var field = document.getElementById(id);
     if (!e || !field) return;
-    var next = document.getElementById(field.getAttribute(e.keyCode == 40 ? "downkey" : e.keyCode == 38 ? "upkey" : "") || "");
+    var key = e.keyCode == 40 ? "downkey" : e.keyCode == 38 ? "upkey" : null;
+    var next = key && document.getElementById(field.getAttribute(key));
     if (next) {
         next.focus();
         if (e.preventDefault) e.preventDefault();

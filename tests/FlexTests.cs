@@ -13,14 +13,6 @@ namespace Tests
             return Run.Example(test, new[] { "<outputapplication>html", "<outputapplication>flex" }.Concat(replace).ToArray());
         }
 
-        static string Convert(string input, string programDir = null)
-        {
-            string scratch = Path.GetDirectoryName(Path.GetDirectoryName(input));
-            string log;
-            Assert.Equal(0, Run.ProgramFrom(programDir ?? Dirs.Bin, "XmlHtml.exe", out log, input, "tabs", Path.Combine(scratch, "out"), "-ERR", Path.Combine(scratch, "err.xml")));
-            return scratch;
-        }
-
         static void CopyFolder(string source, string target)
         {
             Directory.CreateDirectory(target);
@@ -31,7 +23,7 @@ namespace Tests
         [Fact]
         public void FlexWorkbookIsCompiledIntoItsPagesAndZip()
         {
-            string scratch = Convert(FlexWorkbook("flex"));
+            string scratch = Run.XmlHtml(Dirs.Bin, FlexWorkbook("flex"));
             string app = Path.Combine(scratch, "out", "example");
             Assert.True(File.Exists(Path.Combine(app, "example.swf")));
             Assert.Contains("data=\"example.swf\"", File.ReadAllText(Path.Combine(app, "example.htm")));
@@ -51,7 +43,7 @@ namespace Tests
             Directory.Delete(Path.Combine(program, "jre"), true);
             CopyFolder(Path.Combine(Dirs.Bin, "..", "FlexSupportFiles"), Path.Combine(program, "..", "FlexSupportFiles"));
 
-            string scratch = Convert(FlexWorkbook("nojava", "id=\"XLEW_2_1_2\" name=\"XLEW_2_1_2\"", "id=\"XLEW_2_1_2\" name=\"Country\""), program);
+            string scratch = Run.XmlHtml(program, FlexWorkbook("nojava", "id=\"XLEW_2_1_2\" name=\"XLEW_2_1_2\"", "id=\"XLEW_2_1_2\" name=\"Country\""));
             Assert.Contains("Java Runtime Environment is not installed", File.ReadAllText(Path.Combine(scratch, "err.xml")));
             string app = Path.Combine(scratch, "out", "example");
             Assert.False(File.Exists(Path.Combine(app, "example.swf")));
@@ -72,7 +64,7 @@ namespace Tests
         [Fact]
         public void CompileThatFailsWritesTheErrorLog()
         {
-            string scratch = Convert(FlexWorkbook("flexfail", "font-size:10pt;background", "font-family:\"A & B\";background"));
+            string scratch = Run.XmlHtml(Dirs.Bin, FlexWorkbook("flexfail", "font-size:10pt;background", "font-family:\"A & B\";background"));
             string log = File.ReadAllText(Path.Combine(scratch, "out", "example", "errorinfo.log"));
             Assert.Contains("MainForm.mxml", log);
             Assert.Contains("Errors logged in file", File.ReadAllText(Path.Combine(scratch, "err.xml")));

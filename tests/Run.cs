@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Xunit;
 
 namespace Tests
 {
@@ -33,6 +34,26 @@ namespace Tests
                 p.WaitForExit();
                 return p.ExitCode;
             }
+        }
+
+        /// <summary>
+        /// Runs XmlHtml.exe from programDir on a workbook of Input or Example, in the style given
+        /// first ("tabs" when none) and with the flags after it, writing out/ and err.xml in the
+        /// workbook's scratch folder, which it returns.
+        /// </summary>
+        public static string XmlHtml(string programDir, string input, params string[] args)
+        {
+            string scratch = Path.GetDirectoryName(Path.GetDirectoryName(input));
+            string log;
+            string[] all = new string[args.Length + 5];
+            all[0] = input;
+            all[1] = args.Length > 0 ? args[0] : "tabs";
+            all[2] = Path.Combine(scratch, "out");
+            all[3] = "-ERR";
+            all[4] = Path.Combine(scratch, "err.xml");
+            for (int i = 1; i < args.Length; i++) all[4 + i] = args[i];
+            Assert.Equal(0, ProgramFrom(programDir, "XmlHtml.exe", out log, all));
+            return scratch;
         }
 
         /// <summary>

@@ -6,21 +6,6 @@ namespace Tests
 {
     public class XmlHtmlTests
     {
-        static string Convert(string input, params string[] args)
-        {
-            string scratch = Path.GetDirectoryName(Path.GetDirectoryName(input));
-            string log;
-            string[] all = new string[args.Length + 5];
-            all[0] = input;
-            all[1] = args.Length > 0 ? args[0] : "tabs";
-            all[2] = Path.Combine(scratch, "out");
-            all[3] = "-ERR";
-            all[4] = Path.Combine(scratch, "err.xml");
-            for (int i = 1; i < args.Length; i++) all[4 + i] = args[i];
-            Assert.Equal(0, Run.Program("XmlHtml.exe", out log, all));
-            return scratch;
-        }
-
         [Theory]
         [InlineData("tabs", "class='yui-nav'")]
         [InlineData("wizard", "case \"panel2\":document.getElementById(\"XLEW_2_2_2\").select();")]
@@ -28,7 +13,7 @@ namespace Tests
         [InlineData("accordion", "class=\"accordion\"")]
         public void EachStyleWritesThePageWithItsControls(string style, string marker)
         {
-            string scratch = Convert(Run.Example("style-" + style), style);
+            string scratch = Run.XmlHtml(Dirs.Bin, Run.Example("style-" + style), style);
             string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm"));
             Assert.Contains(marker, page);
             Assert.Contains("name='XLEW_1_1_2'", page);
@@ -92,7 +77,7 @@ namespace Tests
         [Fact]
         public void AspnetWorkbookGetsItsServerCalculation()
         {
-            string scratch = Convert(Run.Example("aspnet", "<outputapplication>html", "<outputapplication>aspnet"));
+            string scratch = Run.XmlHtml(Dirs.Bin, Run.Example("aspnet", "<outputapplication>html", "<outputapplication>aspnet"));
             string server = File.ReadAllText(Path.Combine(scratch, "out", "example", "calculation.aspx"));
             Assert.Contains("data.p2 = data.p1 * 2; Response.Write(stringify(data));};", server);
             Assert.Contains("function jsonParse(text)", server);
@@ -104,7 +89,7 @@ namespace Tests
         {
             string input = Run.Example("charts");
             File.Copy(Path.Combine(Dirs.Example, "webchart.xml"), Path.Combine(Path.GetDirectoryName(input), "webchart.xml"));
-            string scratch = Convert(input);
+            string scratch = Run.XmlHtml(Dirs.Bin, input);
             string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm"));
             Assert.Contains("function chart_S3C1(bFlag){try{", page);
             Assert.Contains("function chart_S3C3(bFlag){try{", page);
@@ -114,7 +99,7 @@ namespace Tests
 
             input = Run.Example("charts-community", "<pagetitle>", "<edition>community</edition><pagetitle>");
             File.Copy(Path.Combine(Dirs.Example, "webchart.xml"), Path.Combine(Path.GetDirectoryName(input), "webchart.xml"));
-            page = File.ReadAllText(Path.Combine(Convert(input), "out", "example", "example.htm"));
+            page = File.ReadAllText(Path.Combine(Run.XmlHtml(Dirs.Bin, input), "out", "example", "example.htm"));
             Assert.Contains("This Chart is supported in Professional Edition only.", page);
         }
 
@@ -122,7 +107,7 @@ namespace Tests
         public void LiveDataAndUploadModeRunThePageLoadScripts()
         {
             string input = Run.Example("upload", "<pagetitle>", "<livedata><url>http://localhost/live</url><copyRequestParameter>id,o'k</copyRequestParameter></livedata><pagetitle>");
-            string scratch = Convert(input, "tabs", "-SSSUPLOAD");
+            string scratch = Run.XmlHtml(Dirs.Bin, input, "tabs", "-SSSUPLOAD");
             string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm"));
             Assert.True(File.Exists(Path.Combine(scratch, "out", "example", "support", "jquery.jsonp-2.1.3.min.js")));
             Assert.Contains("jQuery.jsonp({url: liveUrl", page);
@@ -136,7 +121,7 @@ namespace Tests
         [Fact]
         public void SmartphoneFlagWritesTheMobileWebApp()
         {
-            string scratch = Convert(Run.Example("smartphone", "<pagetitle>", "<max_total_image_sizes>10</max_total_image_sizes><pagetitle>"), "tabs", "-smartphone");
+            string scratch = Run.XmlHtml(Dirs.Bin, Run.Example("smartphone", "<pagetitle>", "<max_total_image_sizes>10</max_total_image_sizes><pagetitle>"), "tabs", "-smartphone");
             string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "index.htm"));
             Assert.Contains("<span class=\"name\">Delivery</span>", page);
             Assert.Contains("name=\"xl_templateimages\" value=\"0\"", page);
@@ -145,7 +130,7 @@ namespace Tests
         [Fact]
         public void WorkbookThatFailsToLoadGivesTheErrorReport()
         {
-            string scratch = Convert(Run.Input("bad", "bad.xml", "<workbook><worksheets>"));
+            string scratch = Run.XmlHtml(Dirs.Bin, Run.Input("bad", "bad.xml", "<workbook><worksheets>"));
             string report = File.ReadAllText(Path.Combine(scratch, "err.xml"));
             Assert.Contains("<success result=\"0\" />", report);
             Assert.Contains("severity=\"Error\"", report);

@@ -77,9 +77,9 @@ namespace Tests
         [Fact]
         public void AspnetWorkbookGetsItsServerCalculation()
         {
-            string scratch = Run.XmlHtml(Dirs.Bin, Run.Example("aspnet", "<outputapplication>html", "<outputapplication>aspnet"));
+            string scratch = Run.XmlHtml(Dirs.Bin, Run.Example("aspnet", "<outputapplication>html", "<outputapplication>aspnet", "data.p2 = data.p1 * 2;", "var f = function(x){ return x; }; data.p2 = data.p1 * 2;"));
             string server = File.ReadAllText(Path.Combine(scratch, "out", "example", "calculation.aspx"));
-            Assert.Contains("data.p2 = data.p1 * 2; Response.Write(stringify(data));};", server);
+            Assert.Contains("var f = function(x){ return x; }; data.p2 = data.p1 * 2; Response.Write(stringify(data));};", server);
             Assert.Contains("function jsonParse(text)", server);
             Assert.Contains("function populate(co)", File.ReadAllText(Path.Combine(scratch, "out", "example", "example.aspx")));
         }
@@ -101,6 +101,27 @@ namespace Tests
             File.Copy(Path.Combine(Dirs.Example, "webchart.xml"), Path.Combine(Path.GetDirectoryName(input), "webchart.xml"));
             page = File.ReadAllText(Path.Combine(Run.XmlHtml(Dirs.Bin, input), "out", "example", "example.htm"));
             Assert.Contains("This Chart is supported in Professional Edition only.", page);
+        }
+
+        [Fact]
+        public void CellsRenderAsTheWorkbookSetsThem()
+        {
+            string input = Run.Example("cells",
+                "<cell ss=\"1\" rr=\"1\" cc=\"2\" class=\"value\">", "<cell ss=\"1\" rr=\"1\" cc=\"2\" class=\"value\" tooltip=\"C:\\dir &#10;&lt;/script&gt;\">",
+                "type=\"checkbox\"", "type=\"checkbox\" hidden=\"no\"",
+                "<radiobuttons direction=\"horizontal\" rows=\"1\" columns=\"2\" />", "<optionhtml value=\"3\">Slow</optionhtml><optionhtml value=\"4\">Pickup</optionhtml><radiobuttons direction=\"vertical\" />",
+                "readonly=\"readonly\" />", "readonly=\"readonly\" /><calendar layout=\"full\" />",
+                "<html>Read the terms</html><a href=\"http://localhost/terms.htm\" target=\"_blank\" />", "<inputhtml type=\"button\" id=\"XLEW_2_3_2\" name=\"XLEW_2_3_2\" value=\"Terms\" /><a href=\"http://localhost/terms.htm\" /><asbutton renderas=\"button\" />",
+                "<rating stars=\"5\" />", "");
+            string scratch = Run.XmlHtml(Dirs.Bin, input, "tabs", "-SSSUPLOAD");
+            string page = File.ReadAllText(Path.Combine(scratch, "out", "example", "example.htm"));
+            Assert.Contains("text:\"C:\\\\dir \\n\\u003c/script\\u003e\" });", page);
+            Assert.Contains("<input onclick=\"recalc_onclick('XLEW_1_4_2')\" type='checkbox'", page);
+            Assert.Equal(4, Regex.Matches(page, "type='radio' id='XLEW_2_5_2").Count);
+            Assert.Contains("type=\"button\" onclick=\"javascript:window.location='http://localhost/terms.htm'\"", page);
+            Assert.Contains("#cal2  {", page);
+            Assert.Contains("calendarControls = ['1','2'];", page);
+            Assert.DoesNotMatch("</table>\\s*(</div>\\s*){4}<br/>", page);
         }
 
         [Fact]

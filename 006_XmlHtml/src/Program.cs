@@ -206,7 +206,7 @@ namespace XmlHtml
             {
                 System.IO.Directory.Delete(Path.GetDirectoryName(xmlFileName), true);
             }
-            else
+            else if (wb != null)
             {
                 // Server pages do their calculation on the server, so cookie save and restore is
                 // turned off for them.
@@ -1118,9 +1118,9 @@ namespace XmlHtml
                         string libraryData = string.Format(@"<script language='javascript' type='text/javascript'>{0}</script>", chartexists ? v1 : library.Value);
                         sbHTML.AppendLine(jscompress.Compress(libraryData));
                         StringBuilder sbTest = new StringBuilder(chartexists ? v1 : library.Value);
-                        // When span hyperlinks exist, a library without hyperlink2 adds nothing to
-                        // sbL. Only the rewritten copy is passed to the server page.
-                        string content = spanIdList.Count <= 0 ? sbTest.ToString() : string.Empty;
+                        // When span hyperlinks exist and the library has hyperlink2, the rewritten
+                        // copy is passed to the server page.
+                        string content = sbTest.ToString();
 
 
                         //Changes for new asp.net code to be compatible client hyperlink .
@@ -1196,21 +1196,21 @@ namespace XmlHtml
                     }
                     ratingSource.AppendLine("}");
 
-                    // Upload pages close the rating arrays, and the calendar arrays when there are
-                    // any. This completes the declarations built up during rendering.
+                    // Upload pages close the rating arrays and the calendar arrays, each when there
+                    // are any. This completes the declarations built up during rendering.
                     if (isTALTANORUpload && ratingList.Count >= 1)
                     {
                         ratingControls.Append("];");
                         ratingSource.AppendFormat("{0}\n", ratingControls.ToString());
                         ratingStars.Append("];");
                         ratingSource.AppendFormat("{0}\n", ratingStars);
-                        if (calendarControls.Length > 0)
-                        {
-                            calendarControls.Append("]");
-                            calendarInputs.Append("]");
-                            ratingSource.AppendFormat("{0};\n", calendarControls);
-                            ratingSource.AppendFormat("{0};\n", calendarInputs);
-                        }
+                    }
+                    if (isTALTANORUpload && calendarControls.Length > 0)
+                    {
+                        calendarControls.Append("]");
+                        calendarInputs.Append("]");
+                        ratingSource.AppendFormat("{0};\n", calendarControls);
+                        ratingSource.AppendFormat("{0};\n", calendarInputs);
                     }
 
                     ratingSource.AppendLine("function SetSliders(){");
@@ -1335,7 +1335,7 @@ namespace XmlHtml
                         {
                             ExceptionLogger.UnexpectedException(ex);
                         }
-                        MyUtils.GenerateServerPage objServPage = new MyUtils.GenerateServerPage(wb.recalc.Value, sblocalfunctions.ToString(), wb.calc.Value, sbL.ToString());
+                        MyUtils.GenerateServerPage objServPage = new MyUtils.GenerateServerPage(wb.recalc.Value, sblocalfunctions.ToString(), newreplacerecalc, sbL.ToString());
                         string sourceCodeServerPage = objServPage.CreatePage();
                         // The server page is written into the output subfolder named after the
                         // input file. That folder must already exist.

@@ -34,9 +34,8 @@ namespace XmlHtml
                     jsfunction.AppendLine(currentline);
                 }
 
-                // This cuts at the last comma to drop the trailing one. With no parameters, that
-                // last comma is the one after "co", which gives broken script.
-                string result = jsfunction.ToString().Substring(0, jsfunction.ToString().LastIndexOf(',')) + "];return datatosubmit;}";
+                // This drops the comma after the last pair, if there is one.
+                string result = jsfunction.ToString().TrimEnd().TrimEnd(',') + "];return datatosubmit;}";
 
                 return result;
             }

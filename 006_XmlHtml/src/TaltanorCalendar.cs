@@ -13,9 +13,9 @@ namespace XmlHtml
        /// </summary>
        static int totalfullcalendar = 0;
        /// <summary>
-       /// Emits one block of rules per non-full calendar, numbered 1..n on the assumption that
-       /// those calendars take numbers 1..n in build order. With 3 popup calendars this writes
-       /// rules for #container1 to #container3 and #cal1 to #cal3.
+       /// Emits one block of rules per calendar, numbered 1..n as the calendars take numbers 1..n
+       /// in build order. With 3 calendars this writes rules for #container1 to #container3 and
+       /// #cal1 to #cal3; a full calendar has no .bd or cal element, so its rules match nothing.
        /// </summary>
        public static string GetStylesForCalendar(workbook wb)
         {
@@ -177,9 +177,8 @@ namespace XmlHtml
                     {
                         foreach (TaltanorUtil.cell tablecell in r.cellCollection)
                         {
-                            // Full calendars are skipped because they get no popup styles.
+                            // Full calendars are counted too, since they take numbers as well.
                             if (tablecell.calendar.layout == null) continue;
-                            if (tablecell.calendar.layout.ToLower() == "full") continue;
                             calendarcount = calendarcount + 1;
                         }
                     }

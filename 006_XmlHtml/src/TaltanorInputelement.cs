@@ -221,7 +221,7 @@ namespace XmlHtml
                         {
                             string targetattrib = string.Empty;
 
-                            string buttonRowCss = tablecell.asbutton.placement.ToLower() == "buttonrow" ? " class=\"buttonsGreen\" style=\"width:140px\"" : string.Empty;
+                            string buttonRowCss = !(string.IsNullOrEmpty(tablecell.asbutton.placement)) && tablecell.asbutton.placement.ToLower() == "buttonrow" ? " class=\"buttonsGreen\" style=\"width:140px\"" : string.Empty;
 
                             string strhref = "'" + tablecell.a.href + "'";
 
@@ -240,7 +240,7 @@ namespace XmlHtml
                         }
                         else
                         {
-                            string strInput = anchorvalue + "<input" + tempType + readonly1 + onblur + onclick + htmlvalue + htmlctrl + tabindex + style + name + id + _class + accessKey + tempType + _checked + " />" + scriptsvalidation;
+                            string strInput = anchorvalue + "<input" + readonly1 + onblur + onclick + htmlvalue + htmlctrl + tabindex + style + name + id + _class + accessKey + tempType + _checked + " />" + scriptsvalidation;
                             strTD = strInput;
                         }
                     }

@@ -102,7 +102,7 @@ namespace XmlHtml
         {
             string lastpart = string.Empty;
             lastpart = AppendNewLine(lastpart, "</div>"); //TALTANOR-46
-            lastpart += AppendNewLine(lastpart, "</div>");
+            lastpart = AppendNewLine(lastpart, "</div>");
             return lastpart;
         }
 
@@ -577,7 +577,7 @@ namespace XmlHtml
                             catch (Exception ex)
                             {
                                 TaltanorUtil.TaltanorError.WriteErrorEntry(tablecell, ex.ToString(), "warning");
-                                return "";
+                                continue;
                             }
                         } //end of cell
                         sb.AppendLine("</tr>");

@@ -72,6 +72,7 @@ namespace XmlHtml
                 sb.AppendLine("</fieldset>");
 
                 Program.sbTemplate.AppendLine("</table>");
+                Program.sbTemplate.AppendLine("</fieldset>");
                 return sb.ToString();
             }
             catch (Exception ex)
@@ -89,7 +90,7 @@ namespace XmlHtml
                 int minimumcellcount = totalradioitems > 6 ? 3 : 2;
                 int totalcols = totalradioitems > 6 ? totalradioitems - 3 : totalradioitems - 2;
 
-                for (int j = 0; j <= totalrow; j++)
+                for (int j = 0; j < totalrow; j++)
                 {
                     sb.AppendLine("<tr>");
                     Program.sbTemplate.AppendLine("<tr>");
@@ -290,6 +291,7 @@ namespace XmlHtml
                 for (int j = 0; j < totalrow; j++)
                 {
                     sb.AppendLine("<tr>");
+                    Program.sbTemplate.AppendLine("<tr>");
                     for (int i = j; i <= i + totalcols; i += minimumcellcount)
                     {
                         if (i >= totalradioitems)
@@ -299,6 +301,7 @@ namespace XmlHtml
                     }
 
                     sb.AppendLine("</tr>");
+                    Program.sbTemplate.AppendLine("</tr>");
                 }
                 return sb.ToString();
             }

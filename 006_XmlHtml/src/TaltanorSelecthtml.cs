@@ -95,7 +95,7 @@ namespace XmlHtml
                     }
                     // Only dropdowns get the closing tag; the radio markup is complete as
                     // returned.
-                    if (__selecthtml.radiobuttons.columns == 0 && __selecthtml.radiobuttons.rows == 0 && string.IsNullOrEmpty(__selecthtml.radiobuttons.direction))
+                    if (__selecthtml.radiobuttons.columns == 0 && __selecthtml.radiobuttons.rows == 0 && __selecthtml.radiobuttons.direction == null)
                     {
                         retvalue = retvalue + "</select>" + _clickme;
                     }

@@ -25,7 +25,7 @@ namespace XmlHtml
                             {
                                 string tooltipname = "tooltip" + (i + 1);
                                 string cmsg = "ctx" + (i + 1);
-                                sb.AppendLine("YAHOO.example.container." + tooltipname + " = new YAHOO.widget.Tooltip(\"" + tooltipname + "\",{ context:\"" + cmsg + "\",text:\"" + tablecell.tooltip.Replace("\"", "") + "\" });");
+                                sb.AppendLine("YAHOO.example.container." + tooltipname + " = new YAHOO.widget.Tooltip(\"" + tooltipname + "\",{ context:\"" + cmsg + "\",text:\"" + System.Web.HttpUtility.JavaScriptStringEncode(tablecell.tooltip.Replace("\"", "")) + "\" });");
                                 i++;
                             }
                         }

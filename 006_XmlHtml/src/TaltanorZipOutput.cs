@@ -138,7 +138,7 @@ namespace XmlHtml
                 //iframe creation code
                 sbiframehtml = new StringBuilder();
                 // Modification done for expected result
-                outputfile = Program.outputapplication == "flex" || Program.outputapplication == "html" ? ".htm" : (Program.outputapplicationOriginal == "aspnet" ? ".aspx" : ".asp");
+                outputfile = isaspnetpage ? (Program.outputapplicationOriginal == "aspnet" ? ".aspx" : ".asp") : ".htm";
                 // This is a relative URL from the parent folder, for example "form1/form1.htm",
                 // which is why the iframe file is saved in outputpathname.
                 outputfile = outputpath + "/" + outputpath + outputfile;

@@ -45,7 +45,7 @@ namespace XmlHtml.MyUtils
                 string matchvalue = m.Value;
 
                 string fcalcs = calcdata.Substring(calcdata.IndexOf(calcmemberdeclaration) + matchvalue.Length);
-                string fcalcsreplaced = fcalcs.Replace(fcalcs.Substring(fcalcs.LastIndexOf("};"), 2), "Response.Write(stringify(data));};");
+                string fcalcsreplaced = fcalcs.Remove(fcalcs.LastIndexOf("};"), 2).Insert(fcalcs.LastIndexOf("};"), "Response.Write(stringify(data));};");
                 sbforms.AppendLine(fcalcsreplaced);
 
                 sbforms.AppendLine(librarydata);

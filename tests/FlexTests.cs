@@ -43,7 +43,13 @@ namespace Tests
             Directory.Delete(Path.Combine(program, "jre"), true);
             CopyFolder(Path.Combine(Dirs.Bin, "..", "FlexSupportFiles"), Path.Combine(program, "..", "FlexSupportFiles"));
 
-            string scratch = Run.XmlHtml(program, FlexWorkbook("nojava", "id=\"XLEW_2_1_2\" name=\"XLEW_2_1_2\"", "id=\"XLEW_2_1_2\" name=\"Country\""));
+            string scratch = Run.XmlHtml(program, FlexWorkbook("nojava", "id=\"XLEW_2_1_2\" name=\"XLEW_2_1_2\"", "id=\"XLEW_2_1_2\" name=\"Country\"",
+                "<radiobuttons direction=\"horizontal\" rows=\"1\" columns=\"2\" />", "<optionhtml>O3</optionhtml><optionhtml>O4</optionhtml><optionhtml>O5</optionhtml><optionhtml>O6</optionhtml><optionhtml>O7</optionhtml><optionhtml>O8</optionhtml><optionhtml>O9</optionhtml><radiobuttons rows=\"4\" />",
+                "value=\"\" tabindex=\"8\" /><calendar layout=\"popup\" />", "value=\"2024-12-05\" tabindex=\"8\" /><calendar layout=\"full\" />",
+                "min=\"0\" max=\"10\" tickmarks=\"1\"", "min=\"1\" max=\"11\" tickmarks=\"5\"",
+                "</hiddenfields>", "</hiddenfields><urls><cancel>http://localhost/c?a=1&amp;b=2</cancel></urls>",
+                "terms.htm\"", "terms.htm?b='2'\"",
+                "calc(co);document", "calc(co);\r\ndocument"));
             Assert.Contains("Java Runtime Environment is not installed", File.ReadAllText(Path.Combine(scratch, "err.xml")));
             string app = Path.Combine(scratch, "out", "example");
             Assert.False(File.Exists(Path.Combine(app, "example.swf")));
@@ -58,6 +64,11 @@ namespace Tests
             Assert.Contains("<mx:TextArea id=\"XLEW_2_2_2\"", mxml);
             Assert.Contains("text=\"Read the terms\"", mxml);
             Assert.Contains("change=\"focusfirstcontrol();\"", mxml);
+            Assert.Equal(9, System.Text.RegularExpressions.Regex.Matches(mxml, "<mx:RadioButton value").Count);
+            Assert.Contains("selectedDate=\"{new Date(2024,11,5)}\"", mxml);
+            Assert.Contains("tickValues=\"[1,6,11]\"", mxml);
+            Assert.Contains("URLRequest('http://localhost/terms.htm?b=\\u00272\\u0027')", mxml);
+            Assert.Contains("SetData(XLEW_1_3_2,co.p2);", mxml);
             Assert.True(File.Exists(Path.Combine(app, "com", "taltanor", "TaltanorGridItem.as")));
         }
 

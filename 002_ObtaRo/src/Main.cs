@@ -670,7 +670,7 @@ isPdfPrinting = false;
 
                     sb.AppendLine("<mx:Button id=\"btncancel\" label=\"" + TaltanorUtility.HtmlEncode(texts.cancel) + "\" click=\"navigateToURL(new URLRequest('" + TaltanorUtility.HtmlEncode(urls.cancel) + "'),'new')\"/>");
                 else
-                    sb.AppendLine("<mx:Button id=\"btncancel\" label=\"Cancel\" click=\"navigateToURL(new URLRequest('" + urls.cancel.Replace("\"", "&quot;") + "'),'new')\"/>");
+                    sb.AppendLine("<mx:Button id=\"btncancel\" label=\"Cancel\" click=\"navigateToURL(new URLRequest('" + TaltanorUtility.HtmlEncode(urls.cancel) + "'),'new')\"/>");
             }
             // Any hyperlink button row is placed after the standard buttons.
             if (!string.IsNullOrEmpty(hyperlinbuttonrow))

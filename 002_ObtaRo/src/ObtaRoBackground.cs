@@ -63,8 +63,8 @@ namespace ObtaRo
         }
 
         /// <summary>
-        /// Worksheet background. The colour branch runs last and assigns rather than appends, so
-        /// the result is always a backgroundColor attribute that defaults to white.
+        /// Worksheet background. The colour branch runs last and appends a backgroundColor
+        /// attribute, which defaults to white, to any image attributes.
         /// </summary>
         public static string GetBackgroundImageOrColor(TaltanorUtil.worksheet ws)
         {
@@ -94,11 +94,11 @@ namespace ObtaRo
 
             if (!string.IsNullOrEmpty(ws.backgroundcolor))
             {
-                isbackgroundmodebgimage = " backgroundColor=\"" + ws.backgroundcolor + "\"";
+                isbackgroundmodebgimage += " backgroundColor=\"" + ws.backgroundcolor + "\"";
             }
             else
             {
-                isbackgroundmodebgimage = " backgroundColor=\"#FFFFFF\"";
+                isbackgroundmodebgimage += " backgroundColor=\"#FFFFFF\"";
             }
 
 

@@ -50,8 +50,8 @@ namespace ObtaRo
                     dt = DateTime.Today;
                 }
                 // ActionScript months start at zero, so a value of 2024-03-05 yields "new
-                // Date(2024,3,5)", a date in April.
-                string day = dt.Year + "," + dt.Month + "," + dt.Day;
+                // Date(2024,2,5)".
+                string day = dt.Year + "," + (dt.Month - 1) + "," + dt.Day;
                 string selectedDate = " selectedDate=\"{new Date(" + day + ")}\"";
                 calendar = "<mx:DateChooser id=\"" + tablecell.inputhtml.id + "\"" + selectablerange + onblurevent + selectedDate + tabIndex + "/>";
                 // Full-layout ids are recorded separately because a DateChooser gets no text or

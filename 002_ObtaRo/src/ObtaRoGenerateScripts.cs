@@ -283,15 +283,16 @@ namespace ObtaRo
 
                 //Check for script with for loop and remove it from init function and place in main init function at end before all other script   
                 List<string> scriptList = new List<string>();
-                // Each pass removes one "for" block up to its "};", plus 2 characters for "};".
-                // The loop stops when no "for" remains.
+                // Each pass removes one "for" loop up to the "};" after it, plus 2 characters for
+                // "};". The loop stops when no such loop remains.
                 for (int i = 0; i < initFunction.Trim().Length; i++)
                 {
-                    if (initFunction.Contains("for"))
+                    Match loop = Regex.Match(initFunction, @"\bfor\s*\(");
+                    if (loop.Success && initFunction.IndexOf("};", loop.Index) != -1)
                     {
-                        string partScript = initFunction.Substring(initFunction.IndexOf("for"), (initFunction.IndexOf("};") - initFunction.IndexOf("for") + 2)); // 2 is for };
+                        string partScript = initFunction.Substring(loop.Index, (initFunction.IndexOf("};", loop.Index) - loop.Index + 2)); // 2 is for };
                         scriptList.Add(partScript);
-                        initFunction = initFunction.Remove(0, initFunction.IndexOf("};") + 2);
+                        initFunction = initFunction.Remove(0, initFunction.IndexOf("};", loop.Index) + 2);
                     }
                     else
                     {
@@ -431,7 +432,7 @@ namespace ObtaRo
 
                     //get begin position of set (script function) inside Recalc
                     int _beginIndex = sbRecalc.ToString().IndexOf("calc(co);") + 9; // 9: calc(co); length
-                    int _endIndex = sbRecalc.ToString().IndexOf("}") - (sbRecalc.ToString().IndexOf("calc(co);") + 9);
+                    int _endIndex = sbRecalc.ToString().IndexOf("}", _beginIndex) - (sbRecalc.ToString().IndexOf("calc(co);") + 9);
 
                     string[] set = { ";", "\n" };
                     // Splits on ";" and newlines. For example, "\nTotal.text=5;" gives
@@ -441,6 +442,8 @@ namespace ObtaRo
 
                     foreach (string controlvalue in splitstr)
                     {
+                        // Blank pieces, such as a "\r" or spaces before a newline, hold no statement.
+                        if (controlvalue.Trim().Length == 0) continue;
                         string[] splitcontrol = controlvalue.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
 
                         string[] splitstrip = splitcontrol[0].Split(new string[] { "." }, StringSplitOptions.RemoveEmptyEntries);

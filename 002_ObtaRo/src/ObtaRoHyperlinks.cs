@@ -74,6 +74,8 @@ namespace ObtaRo
         {
             string htmlHyperlinks = string.Empty;
             string tabIndex = cl.inputhtml.tabindex > 0 ? " tabIndex=\"" + cl.inputhtml.tabindex + "\"" : string.Empty;
+            string label = TaltanorUtility.HtmlEncode(TaltanorUtility.RemoveHtmlTags(cl.html));
+            string href = TaltanorUtility.HtmlEncode(System.Web.HttpUtility.JavaScriptStringEncode(cl.a.href));
             if (!string.IsNullOrEmpty(cl.asbutton.placement) || !string.IsNullOrEmpty(cl.asbutton.renderas))
             {
                 if (!string.IsNullOrEmpty(cl.asbutton.placement) && cl.asbutton.placement.ToLower() == "inline")
@@ -82,43 +84,43 @@ namespace ObtaRo
                     {
                         if (!string.IsNullOrEmpty(cl.inputhtml.id))
                         {
-                            htmlHyperlinks = "<mx:Button id=\"" + cl.inputhtml.id + "\" label=\"" + TaltanorUtility.RemoveHtmlTags(cl.html) + "\" click=\"navigateToURL(new URLRequest('" + cl.a.href + "'),'new')\" toolTip=\"\"  textDecoration=\"none\"" + tabIndex + " />";
+                            htmlHyperlinks = "<mx:Button id=\"" + cl.inputhtml.id + "\" label=\"" + label + "\" click=\"navigateToURL(new URLRequest('" + href + "'),'new')\" toolTip=\"\"  textDecoration=\"none\"" + tabIndex + " />";
                             Main.HyperLinksControlIDs.Add(cl.inputhtml.id);
                         }
                         else
-                            htmlHyperlinks = "<mx:Button label=\"" + TaltanorUtility.RemoveHtmlTags(cl.html) + "\" click=\"navigateToURL(new URLRequest('" + cl.a.href + "'),'new')\" toolTip=\"\"  textDecoration=\"none\"" + tabIndex + " />";
+                            htmlHyperlinks = "<mx:Button label=\"" + label + "\" click=\"navigateToURL(new URLRequest('" + href + "'),'new')\" toolTip=\"\"  textDecoration=\"none\"" + tabIndex + " />";
                     }
                     else
                     {
                         if (!string.IsNullOrEmpty(cl.inputhtml.id))
                         {
-                            htmlHyperlinks = "<mx:LinkButton id=\"" + cl.inputhtml.id + "\" label=\"" + TaltanorUtility.RemoveHtmlTags(cl.html) + "\" textDecoration=\"underline\"  click=\"navigateToURL(new URLRequest('" + cl.a.href + "'),'new')\" useHandCursor=\"true\"" + tabIndex + " />";
+                            htmlHyperlinks = "<mx:LinkButton id=\"" + cl.inputhtml.id + "\" label=\"" + label + "\" textDecoration=\"underline\"  click=\"navigateToURL(new URLRequest('" + href + "'),'new')\" useHandCursor=\"true\"" + tabIndex + " />";
                             Main.HyperLinksControlIDs.Add(cl.inputhtml.id);
                         }
                         else
-                            htmlHyperlinks = "<mx:LinkButton label=\"" + TaltanorUtility.RemoveHtmlTags(cl.html) + "\" textDecoration=\"underline\"  click=\"navigateToURL(new URLRequest('" + cl.a.href + "'),'new')\" useHandCursor=\"true\"" + tabIndex + " />";
+                            htmlHyperlinks = "<mx:LinkButton label=\"" + label + "\" textDecoration=\"underline\"  click=\"navigateToURL(new URLRequest('" + href + "'),'new')\" useHandCursor=\"true\"" + tabIndex + " />";
                     }
                 }
                 else if (!string.IsNullOrEmpty(cl.asbutton.placement) && cl.asbutton.placement.ToLower() == "buttonrow")
                 {                    
                     if (!string.IsNullOrEmpty(cl.inputhtml.id))
                     {
-                        Main.hyperlinbuttonrow = "<mx:Button id=\"" + cl.inputhtml.id + "\" label=\"" + TaltanorUtility.RemoveHtmlTags(cl.html) + "\" click=\"navigateToURL(new URLRequest('" + cl.a.href + "'),'new')\" toolTip=\"\"" + tabIndex + " />";
+                        Main.hyperlinbuttonrow = "<mx:Button id=\"" + cl.inputhtml.id + "\" label=\"" + label + "\" click=\"navigateToURL(new URLRequest('" + href + "'),'new')\" toolTip=\"\"" + tabIndex + " />";
                         Main.HyperLinksControlIDs.Add(cl.inputhtml.id);
                     }
                     else
-                        Main.hyperlinbuttonrow = "<mx:Button label=\"" + TaltanorUtility.RemoveHtmlTags(cl.html) + "\" click=\"navigateToURL(new URLRequest('" + cl.a.href + "'),'new')\" toolTip=\"\"" + tabIndex + " />";
+                        Main.hyperlinbuttonrow = "<mx:Button label=\"" + label + "\" click=\"navigateToURL(new URLRequest('" + href + "'),'new')\" toolTip=\"\"" + tabIndex + " />";
                 }
             }
             else
             {
                 if (!string.IsNullOrEmpty(cl.inputhtml.id))
                 {
-                    htmlHyperlinks = "<mx:LinkButton id=\"" + cl.inputhtml.id + "\" label=\"" + TaltanorUtility.RemoveHtmlTags(cl.html) + "\" textDecoration=\"underline\"  click=\"navigateToURL(new URLRequest('" + cl.a.href + "'),'new')\" useHandCursor=\"true\"" + tabIndex + " />";
+                    htmlHyperlinks = "<mx:LinkButton id=\"" + cl.inputhtml.id + "\" label=\"" + label + "\" textDecoration=\"underline\"  click=\"navigateToURL(new URLRequest('" + href + "'),'new')\" useHandCursor=\"true\"" + tabIndex + " />";
                     Main.HyperLinksControlIDs.Add(cl.inputhtml.id);
                 }
                 else
-                    htmlHyperlinks = "<mx:LinkButton label=\"" + TaltanorUtility.RemoveHtmlTags(cl.html) + "\" textDecoration=\"underline\"  click=\"navigateToURL(new URLRequest('" + cl.a.href + "'),'new')\" useHandCursor=\"true\"" + tabIndex + " />";
+                    htmlHyperlinks = "<mx:LinkButton label=\"" + label + "\" textDecoration=\"underline\"  click=\"navigateToURL(new URLRequest('" + href + "'),'new')\" useHandCursor=\"true\"" + tabIndex + " />";
             }
             return htmlHyperlinks;
         }

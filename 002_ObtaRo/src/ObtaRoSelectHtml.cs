@@ -113,7 +113,7 @@ namespace ObtaRo
 			try
 			{
 				int intOptionHtmlCollectionCount = sh.optionhtmlCollection.Count;
-				if(sh.radiobuttons.direction.ToLower()=="vertical")
+				if(sh.radiobuttons.direction!=null && sh.radiobuttons.direction.ToLower()=="vertical")
 				{
 					// Vertical layout fills columns top to bottom, defaulting to 2 columns. For
 					// example, 5 options in 2 columns gives ceil(5/2)=3 per column, so the columns
@@ -150,9 +150,9 @@ namespace ObtaRo
 					int count=0;
 					int i=0,j=0,k=0;
                     str.AppendLine("<mx:VBox>");
-					// An extra pass is allowed when the count does not divide evenly, so the index
-					// can step past the end once.
-					int lstCount = (sh.optionhtmlCollection.Count%rows == 0)?sh.optionhtmlCollection.Count:sh.optionhtmlCollection.Count +1;
+					// One pass per option; a step past the end starts the next column and does not
+					// count as a pass.
+					int lstCount = sh.optionhtmlCollection.Count;
 					for(;i<lstCount;i++)
 					{
 						try
@@ -178,6 +178,7 @@ namespace ObtaRo
                             count = 0;
                             k++;
                             j = k;
+                            i--;
 						}
 					}
                     str.AppendLine("</mx:VBox>");

@@ -63,10 +63,9 @@ namespace ObtaRo
                     tickValues.Append("," + i);
                 }
             }
-            // Adds max when the loop did not reach it. The test uses max alone rather than max
-            // minus min, so with min 1, max 11 and step 5, which gives 1,6,11, it still adds a
-            // second 11.
-            if ((cl.slider.max) % ticksinterval != 0)
+            // Adds max when the loop did not reach it, that is when max minus min is not a
+            // whole number of steps.
+            if ((cl.slider.max - cl.slider.min) % ticksinterval != 0)
             {
                 tickValues.Append("," + cl.slider.max);
             }

@@ -68,8 +68,7 @@ namespace ObtaRo
         {
             get
             {
-                // Only emits liveRollOver='False' when read-only; ReadOnly is never placed in
-                // ToMxml's output.
+                // Only emits liveRollOver='False' when read-only.
                 if (_readonly)
                     return string.Format(" liveRollOver = '{0}' ", (!_readonly).ToString());
                 return string.Empty;
@@ -118,7 +117,7 @@ namespace ObtaRo
 
         public string ToMxml()
         {
-            return string.Format("<asfusion:Rating showSelectedValue='true' {0} {1} {2} {3} {4} />", Value, ItemCount, TabIndex, OnChange, ID);
+            return string.Format("<asfusion:Rating showSelectedValue='true' {0} {1} {2} {3} {4} {5} />", Value, ItemCount, TabIndex, OnChange, ID, ReadOnly);
         }
     }
 }

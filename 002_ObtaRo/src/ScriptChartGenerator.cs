@@ -54,15 +54,15 @@ namespace ObtaRo
                     if (!webChart.support)
                     {
                         strVariableJsonData = "sscnot" + webChart.type + "jsonData" + indexChartObjects;
-                        WorksheetsController.SupportMessage.Add(strChartCellAddress, webChart.Message);
+                        WorksheetsController.SupportMessage[strChartCellAddress] = webChart.Message;
                         TaltanorError.WriteErrorEntry(null, webChart.Message, "warning");
                     }
 
                     if (TaltanorUtility.IsChartSupported(wb.edition, webChart.type, webChart.subType2))
                     {
                         // Main.chartkeyplaceholders is keyed by the "sheetID-tlcol-tlrow" address,
-                        // so two charts with the same top-left cell on one sheet make Add throw.
-                        Main.chartkeyplaceholders.Add(strChartCellAddress, strVariableJsonData);
+                        // so of two charts with the same top-left cell on one sheet the last is placed.
+                        Main.chartkeyplaceholders[strChartCellAddress] = strVariableJsonData;
                         sbChartFunctions.AppendLine("[Bindable]");
                         sbChartFunctions.AppendLine("var " + strVariableJsonData + ":String=\"\";");
 
@@ -75,7 +75,7 @@ namespace ObtaRo
 
                         // Chart height and width.
                         string strChartHegithWidth = webChart.width + "-" + webChart.height;
-                        Main.chartheightwidth.Add(strChartCellAddress, strChartHegithWidth);
+                        Main.chartheightwidth[strChartCellAddress] = strChartHegithWidth;
 
                         // Unsupported charts have already logged their message above, so this only
                         // logs a note for charts that are supported.
@@ -123,9 +123,8 @@ namespace ObtaRo
                 // If Json Exist.
                 if (strJson.Length > 0)
                 {
-                    // The JSON goes inside single quotes as it is, so a single quote in it ends
-                    // the literal early.
-                    strJson = string.Format("var strFmtJson='{0}';", strJson);
+                    // The JSON goes inside single quotes, escaped as a script string.
+                    strJson = string.Format("var strFmtJson='{0}';", System.Web.HttpUtility.JavaScriptStringEncode(strJson));
                 }
             }
 

@@ -24,6 +24,7 @@ namespace ObtaRo
             bool isWizardLayout = false;
             StringBuilder sb = new StringBuilder();
             TaltanorV2WebCharts = _TaltanorV2WebCharts;
+            arrAddedCharts.Clear();
             try
             {
                 string firstControlFunction = !string.IsNullOrEmpty(wb.postcode.Value) ? "\"focusfirstcontrol();postcode();\"" : "\"focusfirstcontrol();\"";
@@ -257,7 +258,7 @@ namespace ObtaRo
                             {
                                 if (ce.selecthtml.radiobuttons.columns != 0 || ce.selecthtml.radiobuttons.rows != 0 || ce.selecthtml.radiobuttons.direction != null)
                                 {
-                                    if (ce.selecthtml.radiobuttons.direction.ToLower() == "vertical")
+                                    if (ce.selecthtml.radiobuttons.direction != null && ce.selecthtml.radiobuttons.direction.ToLower() == "vertical")
                                     {
                                         int cols = ce.selecthtml.radiobuttons.columns > 1 ? ce.selecthtml.radiobuttons.columns : 2;
                                         widthfortextbox = " width=\"" + (cols * 64) + "\"";
@@ -566,7 +567,7 @@ namespace ObtaRo
         {
             try
             {
-                string lastgriditem = sbtable.Substring(sbtable.LastIndexOf("<taltanor:TaltanorGridItem"), (sbtable.LastIndexOf("</taltanor:TaltanorGridItem>") - sbtable.LastIndexOf("<taltanor:TaltanorGridItem") + 18));
+                string lastgriditem = sbtable.Substring(sbtable.LastIndexOf("<taltanor:TaltanorGridItem"), (sbtable.LastIndexOf("</taltanor:TaltanorGridItem>") - sbtable.LastIndexOf("<taltanor:TaltanorGridItem") + 28));
                 string griditemstring = lastgriditem.Substring(lastgriditem.IndexOf(">") + 1, lastgriditem.IndexOf("</taltanor:TaltanorGridItem>") - lastgriditem.IndexOf(">") - 1);
                 int emptygrid = griditemstring.Trim().Length;
                 if (emptygrid > 0)

@@ -6,7 +6,7 @@ namespace ObtaRo
         /// Matches only self-closing img tags with at least one attribute, so "&lt;img
         /// src='a'/&gt;" is found but "&lt;img src='a'&gt;" without the slash is skipped.
         /// </summary>
-        private const string IMAGE_TAG_PATTERN = @"<img\s+\w+[^>\/]*\/>";
+        private const string IMAGE_TAG_PATTERN = @"<img\s+\w+[^>]*\/>";
 
         public static FlexImageCollection GetImages(string HtmlText)
         {

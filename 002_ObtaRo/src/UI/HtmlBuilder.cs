@@ -34,7 +34,7 @@ namespace ObtaRo.UI
 			}
 			catch(Exception ex)
 			{
-				TaltanorUtil.ExceptionLogger.UnexpectedException(ex);
+				TaltanorUtil.TaltanorError.WriteErrorEntry(null, ex.ToString(), "error");
 			}
 			return sb.ToString();
 		}

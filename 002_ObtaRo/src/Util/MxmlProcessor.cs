@@ -20,9 +20,9 @@ namespace ObtaRo.Util
             for (int i = 9; i >= 2; i--)
             {
                 RegistryKey rk1 = Registry.LocalMachine.OpenSubKey("SOFTWARE\\JavaSoft\\Java Runtime Environment\\1." + i.ToString());
-                if (rk1 != null)
+                if (rk1 != null && rk1.GetValue("JavaHome") != null)
                 {
-                    // Throws if the key lacks JavaHome; the catch below does not cover this.
+                    // A key without JavaHome counts as no key, and the search goes on.
                     javaFolder = rk1.GetValue("JavaHome").ToString();
                     break;
                 }
@@ -33,7 +33,7 @@ namespace ObtaRo.Util
             for (int i = 9; i >= 2; i--)
             {
                 RegistryKey rk1 = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\JavaSoft\\Java Runtime Environment\\1." + i.ToString());
-                if (rk1 != null)
+                if (rk1 != null && rk1.GetValue("JavaHome") != null)
                 {
                     javaFolder = rk1.GetValue("JavaHome").ToString();
                     break;

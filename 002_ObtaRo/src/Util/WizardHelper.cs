@@ -12,8 +12,7 @@ namespace ObtaRo.Util
         public static string GetLabelString(ref TaltanorUtil.workbook wb)
         {
             StringBuilder str = new StringBuilder();
-            // This test checks the submit text but writes the finish text.
-            if (!String.IsNullOrEmpty(wb.texts.submit))
+            if (!String.IsNullOrEmpty(wb.texts.finish))
                 str.AppendFormat("<x:LabelFinish>{0}</x:LabelFinish>", wb.texts.finish).AppendLine();
 
             if (!String.IsNullOrEmpty(wb.texts.cancel))

@@ -123,8 +123,8 @@ namespace Taltanor.WebChart
             // The framework name is always "OFC", even though no OFC factory produced this entity.
             entity.setFrameWorkName("OFC");
             entity.setType(_WebChart.Type, _WebChart.SubType1, string.Empty);
-            entity.setSize(Util.WebChartHelper.adjChartSize(_WebChart.Chart.Height), Util.WebChartHelper.adjChartSize(_WebChart.Chart.Width));
-            entity.Value = Util.WebChartHelper.showHeadNoChartDiv(_WebChart.Left, _WebChart.Top, _SheetID, _WebChart.Index, _WebChart.Chart.Width, _WebChart.Chart.Height,_WebChart.tpadding, _WebChart.lpadding, _WebChart.Type);
+            entity.setSize(Util.WebChartHelper.adjChartSize(_WebChart.Chart?.Height ?? 0), Util.WebChartHelper.adjChartSize(_WebChart.Chart?.Width ?? 0));
+            entity.Value = Util.WebChartHelper.showHeadNoChartDiv(_WebChart.Left, _WebChart.Top, _SheetID, _WebChart.Index, _WebChart.Chart?.Width ?? 0, _WebChart.Chart?.Height ?? 0,_WebChart.tpadding, _WebChart.lpadding, _WebChart.Type);
             entity.Message = _strMessage; return entity;
         }
     }

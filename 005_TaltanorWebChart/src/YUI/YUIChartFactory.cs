@@ -59,7 +59,7 @@ namespace Taltanor.WebChart.YUI
                 StringBuilder wrWebChart = new StringBuilder();
 
                 wrWebChart.Append("<YUIWebChat sheetID=\"" + YUIChartFactory._shtSheetID +
-                                               "\" SheetName=\"" + YUIChartFactory._strSheetName +
+                                               "\" SheetName=\"" + SecurityElement.Escape(YUIChartFactory._strSheetName) +
                                                "\" chartID=\"" + YUIChartFactory._WebChart.Index +
                                                "\" Top=\"" + WebChartHelper.adjPosition(YUIChartFactory._WebChart.Top) +
                                                "\" Left=\"" + WebChartHelper.adjPosition(YUIChartFactory._WebChart.Left) +
@@ -142,6 +142,7 @@ namespace Taltanor.WebChart.YUI
                                         {
                                             wrWebChart.Append("var fmt=" + objFormat.cmds);
                                             wrWebChart.Append(";numericAxis.labelFunction = function(value){return eedatefmt(fmt,value)};");
+                                            strXaxisfm = string.Empty;
                                             break;
                                         }
                                     }
@@ -267,7 +268,7 @@ namespace Taltanor.WebChart.YUI
                     }
                     if (oChart.Legend != null)
                     {
-                        if (oChart.Legend.Placement != null)
+                        if (!string.IsNullOrEmpty(oChart.Legend.Placement))
                         {
                             if (oChart.Legend.Placement.Length > 0)
                             {
@@ -406,7 +407,7 @@ namespace Taltanor.WebChart.YUI
                         title += ";font-weight:bold; font-style:italic;";
                     }
                     else
-                        title += "\"";
+                        title += ";";
                     title = title +
                                        ";height:16;text-align:center;" +
                                        "\"&gt;" +

@@ -27,8 +27,7 @@ namespace Taltanor.WebChart.OFC.Area
             // Support is always set to true here, so the placeholder branch below is not reached
             // through this Init.
             _bChartSupport = true;
-            // Every subtype except "3D" maps to AreaLinePoint. "3D" leaves _Area as it was, which
-            // may be null on first use.
+            // Every subtype maps to AreaLinePoint; "3D" is drawn flat.
             switch (webChart.SubType1) 
             {                
                 case "Stacked":
@@ -41,7 +40,7 @@ namespace Taltanor.WebChart.OFC.Area
                     _Area = AreaLinePoint.Init();
                     break;
                 case "3D":
-                    break;
+                    _Area = AreaLinePoint.Init(); break;
                 default:
                     _Area = AreaLinePoint.Init(); break;
             }

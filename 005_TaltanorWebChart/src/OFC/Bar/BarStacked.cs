@@ -51,8 +51,6 @@ namespace Taltanor.WebChart.OFC.Bar
             sbKeys.Append("[");
 
             int nSeriesCnt = graph.SeriesCollection.Count;
-            // With zero series the arrays are never closed, so the emitted script is left
-            // incomplete.
             if (nSeriesCnt > 0)
             {
                 foreach (Series series in graph.SeriesCollection)
@@ -70,10 +68,10 @@ namespace Taltanor.WebChart.OFC.Bar
                         sbKeys.Append(",");
                     }
                 }
-                sbValues.Append(")");
-                sbColours.Append("]");
-                sbKeys.Append("]");
             }
+            sbValues.Append(")");
+            sbColours.Append("]");
+            sbKeys.Append("]");
 
             string strBarStack = "barStack";
             sbSnippet.AppendLine("var " + strBarStack + "={};\n" + strBarStack + "[\"type\"]=\"hbar_stack\";");

@@ -54,8 +54,6 @@ namespace Taltanor.WebChart.OFC.Column
             sbKeys.Append("[");
 
             int nSeriesCnt = graph.SeriesCollection.Count;
-            // With no series the closing brackets are never added, so the emitted arrays are left
-            // unterminated.
             if (nSeriesCnt > 0)
             {
                 foreach (Series series in graph.SeriesCollection)
@@ -73,10 +71,10 @@ namespace Taltanor.WebChart.OFC.Column
                         sbKeys.Append(",");
                     }
                 }
-                sbValues.Append(")");
-                sbColours.Append("]");
-                sbKeys.Append("]");
             }
+            sbValues.Append(")");
+            sbColours.Append("]");
+            sbKeys.Append("]");
 
             string strColumnStack = "cstack";
             sbSnippet.AppendLine("var " + strColumnStack + "={};\n" + strColumnStack + "[\"type\"]=\"bar_stack\";");

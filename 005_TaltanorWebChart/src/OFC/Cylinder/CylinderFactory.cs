@@ -22,9 +22,8 @@ namespace Taltanor.WebChart.OFC.Cylinder {
         private static string _SheetName;
 
         /// <summary>
-        /// Only the "ColClustered" subtype assigns _Cylinder; any other subtype keeps the generator
-        /// from the previous call, or null on first use, which makes PrettyGraphElement throw and
-        /// the catch return a chart with no Value.
+        /// Only the "ColClustered" subtype assigns _Cylinder; any other subtype is marked
+        /// unsupported and gets the placeholder.
         /// </summary>
         public static CylinderFactory Init(ref WebChart webChart, short shtSheetID, string strSheetName) {
             _WebChart = webChart;
@@ -35,6 +34,9 @@ namespace Taltanor.WebChart.OFC.Cylinder {
             switch (webChart.SubType1) {
                 case "ColClustered":
                     _Cylinder = CylinderColClustered.Init();
+                    break;
+                default:
+                    _bChartSupport = false;
                     break;
             }
 
@@ -75,8 +77,7 @@ namespace Taltanor.WebChart.OFC.Cylinder {
                 StrV2Chart.setFrameWorkName("OFC");
                 StrV2Chart.setType("Cylinder", _WebChart.SubType1, string.Empty);
                 StrV2Chart.setSize(Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Height), Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Width));
-                // Init always sets _bChartSupport to true, so this placeholder branch is reached
-                // only if that changes.
+                // Init clears _bChartSupport for any subtype but "ColClustered".
                 if (!_bChartSupport) {
                     StrV2Chart.Value = Taltanor.WebChart.Util.WebChartHelper.showHeadNoChartDiv(_WebChart.Left, _WebChart.Top, _SheetID, _WebChart.Index, _WebChart.Chart.Width, _WebChart.Chart.Height, _WebChart.tpadding, _WebChart.lpadding, "Cylinder" + _WebChart.SubType1);
                     return StrV2Chart;

@@ -121,11 +121,10 @@ namespace Taltanor.WebChart.OFC.Mix
                     {
                         cAxis = axis;
                         cAxisTitle = axis.Title;
-                        if (!string.IsNullOrEmpty(axis.Title.Caption.Data))
+                        if (!string.IsNullOrEmpty(axis.Title.Caption.Data) && string.IsNullOrEmpty(strYLegend))
                         {
-                            // Writes the same strYLegend variable as the primary axis, so
-                            // whichever value axis comes later in the collection decides the Y
-                            // title.
+                            // Writes the same strYLegend variable as the primary axis, so it is
+                            // the Y title only when the primary axis has none.
                             strYLegend = Util.YLegend.PrettyElement(ref cAxisTitle, "objColLine");  // value Axis title 설정
                         }
                         // Only the secondary axis settings go to strYLegend2x; the secondary title

@@ -16,8 +16,8 @@ namespace Taltanor.WebChart.OFC.Pie {
 		}	
 		#endregion
 		public String PrettyGraphElement(ref Graph graph, string jsObjChart, float fFont_Size,string jsCollMixChart) {
-			string strCaptionCellRange = "";
-			string strValueCellRange = "";
+			string strCaptionCellRange = "[]";
+			string strValueCellRange = "[]";
 			StringBuilder sbValues = new StringBuilder();
 			StringBuilder sb = new StringBuilder();
 			bool IsCreated=false;
@@ -58,8 +58,8 @@ namespace Taltanor.WebChart.OFC.Pie {
 				}
 				strCaptionCellRange = OfcHelper.BuildDataRange(strCaptionOrgRange);
 				strValueCellRange = OfcHelper.BuildDataRange(E2xSeries.Value.Data);//Series Value의 data값을 사용
-				sbValues.Append("]");
 			}
+			sbValues.Append("]");
 			sb.AppendLine(string.Format("var {0}={1};\n{0}[\"type\"]=\"{2}\";", "objPieElement", "{}", "pie"));
 			sb.AppendFormat("{0}[\"alpha\"]={1};", "objPieElement", "0.8");
 			sb.AppendFormat("{0}[\"colours\"]={1};", "objPieElement", sbValues);

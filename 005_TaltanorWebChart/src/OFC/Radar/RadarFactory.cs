@@ -86,7 +86,7 @@ namespace Taltanor.WebChart.OFC.Radar
                 Axis ax;
                 // With no axis the chart is marked unsupported and aborted; Value stays unset.
                 if (_WebChart.Chart.PlotArea.AxisCollection.Count > 0) { ax = _WebChart.Chart.PlotArea.AxisCollection[0]; } 
-                else { objTaltanorV2WebChart.support = false; _strMessage = "chart Axis Error: no axis"; throw new Exception("chart Axis Error: no axis"); }
+                else { objTaltanorV2WebChart.support = false; _strMessage = objTaltanorV2WebChart.Message = "chart Axis Error: no axis"; throw new Exception("chart Axis Error: no axis"); }
                 // The min, max and step must be generated before the axis that uses them.
                 strBuilder.AppendLine(OfcHelper.GenMinMaxStep(ref ax, string.Empty, false, "Y", false));
                 strBuilder.AppendLine(RadarAxis.GenAxis(ref ax, "objRadarChart", strLabelRange));

@@ -24,7 +24,7 @@ namespace Taltanor.WebChart.OFC.Scatter
             {
                 // Each series redeclares the same JS variable names with var, so every iteration
                 // replaces the previous object only after it has already been added.
-                strOut.AppendFormat("var {0}={{}};\n{0}[\"type\"]=\"line\";", jsObjS);
+                strOut.AppendFormat("var {0}={{}};\n{0}[\"type\"]=\"scatter_line\";", jsObjS);
                 strOut.AppendFormat("{0}[\"alpha\"]=0.8;", jsObjS);
                 strOut.AppendFormat("{0}[\"colour\"]=\"{1}\";", jsObjS, OfcHelper.CleanJString(series.Line.ColorCode));
                 // Legend text is emitted only when the legend font size is positive, so a zero

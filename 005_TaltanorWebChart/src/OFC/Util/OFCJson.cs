@@ -106,7 +106,8 @@ namespace Taltanor.WebChart.OFC.Util
             // dictionary.
             Init();
 
-            _RawString = strRawString;
+            // Spaces around "=" are dropped, so "var eedec = ..." is read like "var eedec=...".
+            _RawString = System.Text.RegularExpressions.Regex.Replace(strRawString, @"\s*=\s*", "=");
             StringBuilder sbOut = new StringBuilder();
             sbOut.Append("{");
             // Each "var" declaration in the script yields one JSON key, taken from the text
@@ -141,6 +142,8 @@ namespace Taltanor.WebChart.OFC.Util
                          strJstrName, strJstValue.Replace("(", "[").Replace(")", "]"));
                 }
             }
+            // A comma left after the last value found, when later declarations had none, is dropped.
+            if (sbOut[sbOut.Length - 1] == ',') sbOut.Length--;
             sbOut.Append("}");
             return sbOut.ToString();
         }

@@ -90,7 +90,7 @@ namespace Taltanor.WebChart.OFC.Util
         //Named currency
         private const string rexPrefix1 = @"(?<cname>(?<=\$)\w+)";
         //여분의 부호: "#,##0.00 원" --> " 원"
-        private const string rexPosfix = @"(?<posfix>(?<=\d|#)\W$|\w+$)";
+        private const string rexPosfix = @"(?<posfix>(?<=\d|#)\W$|[^\W\d]+$)";
         //comma: "#,##0.00" -->2
         private const string rexComma = @"(?<comma>((?<=,)#+.))";
         private const string rexNumber = @"(?<number>#)";
@@ -178,8 +178,8 @@ namespace Taltanor.WebChart.OFC.Util
         public static bool tryParsePosfix(string strValue, out string strPosfix)
         {
             strPosfix = string.Empty;
-            // Matches one non-word character after a digit or "#" at the end, or a trailing word;
-            // "#,##0 원" gives "원".
+            // Matches one non-word character after a digit or "#" at the end, or a trailing word
+            // without digits; "#,##0 원" gives "원" and "#,##0.00" gives none.
             Match m = Regex.Match(strValue, rexPosfix);
             Group cGroup = m.Groups["posfix"];
             if (cGroup.Length > 0)

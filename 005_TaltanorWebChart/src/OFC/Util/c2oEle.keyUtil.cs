@@ -23,7 +23,7 @@ namespace Taltanor.WebChart.OFC.Util
             // Double quotes are dropped before escaping, so the caption never contains one.
             string keyText = EscapeJsString(strText.Replace("\"", ""));
             // strColor is written without escaping and must hold a plain colour code.
-            sb.Append("{colour:\"" + strColor + "\",text:fed.getCaption(\"" + keyText + "\"),\"font-size\":" + fontSize + "}");
+            sb.Append("{colour:\"" + strColor + "\",text:fed.getCaption(\"" + keyText + "\"),\"font-size\":" + fontSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}");
 
             return sb.ToString();
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Taltanor.WebChart.Util;
@@ -103,9 +104,9 @@ namespace Taltanor.WebChart.OFC.Util
                         if (series.IndexOf(s) < shtSeriesCount - 1)
                             sb.Append(",");
                     }
-                    // A comma is written only when the next graph has the same axis group.
+                    // A comma is written only when a later graph has the same axis group.
                     if (graphes.IndexOf(graph) < shtGraphCount - 1)
-                        if (graphes[graphes.IndexOf(graph) + 1].AxisGroup == strAxisType)
+                        if (graphes.Cast<Graph>().Skip(graphes.IndexOf(graph) + 1).Any(g => g.AxisGroup == strAxisType))
                             sb.Append(",");
                 }
             }

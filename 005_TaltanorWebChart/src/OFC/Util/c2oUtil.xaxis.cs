@@ -233,11 +233,13 @@ namespace Taltanor.WebChart.OFC.Util
             string strValueFormat = OfcHelper.GetE2oAxisLableFormatString(collFormat, ref axis);
             if (!string.IsNullOrEmpty(axis.MinimumScale) || !string.IsNullOrEmpty(axis.MaximumScale) || !string.IsNullOrEmpty(axis.MajorUnit))
             {
-                // An empty value here produces invalid script such as "objXaxis["min"]=;" when
-                // only some of the three settings are given.
-                sb.AppendFormat("objXaxis[\"min\"]={0};", axis.MinimumScale);
-                sb.AppendFormat("objXaxis[\"max\"]={0};", axis.MaximumScale);
-                sb.AppendFormat("objXaxis[\"steps\"]={0};", axis.MajorUnit);
+                // Each bound is assigned only when the spreadsheet set it.
+                if (!string.IsNullOrEmpty(axis.MinimumScale))
+                    sb.AppendFormat("objXaxis[\"min\"]={0};", axis.MinimumScale);
+                if (!string.IsNullOrEmpty(axis.MaximumScale))
+                    sb.AppendFormat("objXaxis[\"max\"]={0};", axis.MaximumScale);
+                if (!string.IsNullOrEmpty(axis.MajorUnit))
+                    sb.AppendFormat("objXaxis[\"steps\"]={0};", axis.MajorUnit);
                 sb.AppendFormat("objLabel[\"text\"]=\"#val#\";");
                 if (!string.IsNullOrEmpty(strValueFormat))
                 {

@@ -8,7 +8,7 @@ namespace Tests
         [Fact]
         public void MockMobileWritesTheWebAppWithEveryControl()
         {
-            string input = Run.Example("mobile");
+            string input = Run.Example("mobile", "<reset>Reset</reset><submit>Send</submit>", "<reset>Clear</reset><submit>Order now</submit>", "target=\"_blank\"", "target=\"_self\"");
             string output = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(input)), "out");
             string log;
             Assert.Equal(0, Run.Program("MockMobile.exe", out log, input, output));
@@ -21,7 +21,9 @@ namespace Tests
             Assert.Contains("type = 'checkbox'", page);
             Assert.Contains("<option value=\"2\" selected='selected'>Sweden</option>", page);
             Assert.Contains("<textarea id = 'XLEW_2_2_2'", page);
-            Assert.Contains("href=\"http://localhost/terms.htm\"", page);
+            Assert.Contains("target=\"_self\" href=\"http://localhost/terms.htm\"", page);
+            Assert.Contains("Order now", page);
+            Assert.Contains("Clear", page);
             Assert.Contains("name='xl_target2'", page);
             Assert.DoesNotContain("[xl_aux2]", page);
             Assert.Contains("<img src = 'bank.png'", page);

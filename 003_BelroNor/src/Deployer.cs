@@ -9,27 +9,26 @@ namespace BelroNor
 {
     /// <summary>
     /// Collects extra files and folders during page building and writes them out with the page in
-    /// AppDeploy; the queues are static, so they live across calls until the process ends.
+    /// AppDeploy, which empties the queues for the next deployment.
     /// </summary>
     public static class Deployer
     {
-        private static Dictionary<string, FileContent> _FileToBeCopy;
+        private static List<KeyValuePair<string, FileContent>> _FileToBeCopy;
         private static Dictionary<string, string> _FolderTobeCopy;
         public static void FileToBeCopy(string strSourcePath, string strFileName, string strTargetFolder)
         {
             if (_FileToBeCopy == null)
-                _FileToBeCopy = new Dictionary<string, FileContent>();
-            // Dictionary.Add throws on a repeated source path, so one source folder can hold only
-            // one queued file; a second file from the same folder fails here.
-            _FileToBeCopy.Add(strSourcePath, new FileContent(strFileName, strTargetFolder));
+                _FileToBeCopy = new List<KeyValuePair<string, FileContent>>();
+            // A source folder can hold several queued files.
+            _FileToBeCopy.Add(new KeyValuePair<string, FileContent>(strSourcePath, new FileContent(strFileName, strTargetFolder)));
         }
 
         public static void FolderToBeCopy(string strSourcePath, string strTargetFolder)
         {
             if (_FolderTobeCopy == null)
                 _FolderTobeCopy = new Dictionary<string, string>();
-            // Keyed by source path, so queuing the same folder twice throws.
-            _FolderTobeCopy.Add(strSourcePath, strTargetFolder);
+            // Keyed by source path, so a folder queued twice is copied once.
+            _FolderTobeCopy[strSourcePath] = strTargetFolder;
         }
 
         /// <summary>
@@ -89,6 +88,8 @@ namespace BelroNor
                     CopyFolder(AppContext.ExecutionPath + item.Key, Path.Combine(strTargetPath, item.Value));
                 }
             }
+            _FileToBeCopy = null;
+            _FolderTobeCopy = null;
         }
         /// <summary>
         /// deleteexistingcontents, inputpath and ischartexists do not change the output here;

@@ -57,6 +57,8 @@ namespace BelroNor
                 string devicetype = string.IsNullOrEmpty(objWorkbook.outputapplication.devicetype) ? _strDeviceType :
                     objWorkbook.outputapplication.devicetype;
                 IMobile objMobile = MobileController.GetView(devicetype);
+                if (objMobile == null)
+                    throw new NotSupportedException("The device type " + devicetype + " is not supported.");
                 string targetAppPath = objMobile.createWebApp(objWorkbook);
                 Deployer.AppDeploy(strSourceFolderPath, _strTargetPath, "index", targetAppPath);
 

@@ -108,7 +108,10 @@ namespace BelroNor.IPhone
             TotalImagesSize = wb.max_total_image_sizes;
 
             // Submission is enabled only when a submit caption is present; an empty or null
-            // caption leaves it off.
+            // caption leaves it off. The flags and SubmitType start over for each workbook.
+            IsSubmitEnabled = false;
+            HasXlTarget = false;
+            SubmitType = SubmitType.None;
             if (!String.IsNullOrEmpty(wb.texts.submit))
             {
                 IsSubmitEnabled = true;
@@ -126,7 +129,7 @@ namespace BelroNor.IPhone
             }
 
             // Only the values 1 and 0 of wholeformsubmit are mapped. Any other value, or a 0 with
-            // no xl_target, keeps the previous SubmitType, which is None on the first run.
+            // no xl_target, leaves SubmitType at None.
             if (IsSubmitEnabled)
             {
                 if (wb.wholeformsubmit == 1 && HasXlTarget)

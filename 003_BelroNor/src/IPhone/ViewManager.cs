@@ -42,9 +42,9 @@ namespace BelroNor.IPhone
                 body.Append(HomePage.Create(wb));
             }
             if (!string.IsNullOrEmpty(wb.texts.submit))
-                submitText = "Send";
+                submitText = wb.texts.submit;
             if (!string.IsNullOrEmpty(wb.texts.reset))
-                resetText = "Reset";
+                resetText = wb.texts.reset;
             WorkBookBuilder wbb = WorkBookBuilder.Create(wb.worksheets.worksheetCollection, resetText, submitText);
             body.Append(wbb.WorkSheets);
             if (AppContext.IsSubmitEnabled)

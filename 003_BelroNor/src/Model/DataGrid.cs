@@ -84,14 +84,13 @@ namespace BelroNor.Model
 			this.cellCollection.Clear();
 		}
 		/// <summary>
-		/// An out-of-range index throws before anything is removed. Removal is by object, not by
-		/// position, so if the same cell instance is stored twice, the first occurrence is removed,
-		/// which can be a different slot from index.
+		/// An out-of-range index throws before anything is removed. Removal is by position, so the
+		/// slot at index is removed even when the same cell instance is stored twice.
 		/// </summary>
 		public cell Remove(int index)	//ByIndex
 		{
 			cell obj = this.cellCollection[index];
-			this.cellCollection.Remove(obj);
+			this.cellCollection.RemoveAt(index);
 			return obj;
 		}
 		/// <summary>

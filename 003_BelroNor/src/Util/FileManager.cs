@@ -22,8 +22,8 @@ namespace BelroNor.Util
                 string SD = ScriptDir.FullName;
 
                 // The filename is appended without a separator, so it must begin with a backslash.
-                FileStream fs = new FileStream(@SD + filename, FileMode.Open, FileAccess.Read);
-                StreamReader sr = new StreamReader(fs);
+                using FileStream fs = new FileStream(@SD + filename, FileMode.Open, FileAccess.Read);
+                using StreamReader sr = new StreamReader(fs);
                 StringBuilder _str = new StringBuilder();
                 StringBuilder _content = new StringBuilder(sr.ReadToEnd());
                 if (!String.IsNullOrEmpty(sheetid))
@@ -51,8 +51,7 @@ namespace BelroNor.Util
                 {
                     sb.Append(jsc.Compress(_str.ToString()));
                 }
-                // The streams are closed only on success; after an exception they stay open until
-                // collected.
+                // The using declarations also close the streams after an exception.
                 fs.Close();
                 sr.Close();
             }

@@ -14,7 +14,7 @@ namespace BelroNor.Util
             // clean attributes' value
 
             // 空值的樣式如 attrib='' 或 attrib=""
-            string pattern = @"\w*\s?=\s?'\s?'";
+            string pattern = @"\w*\s?=\s?('\s?'|""\s?"")";
             string result = Regex.Replace(value, pattern, new MatchEvaluator(NullSpace));
 
             // 兩個以上(含)連續的空格

@@ -39,7 +39,7 @@ namespace BelroNor.IPhone.Helper.Html.Control
         public string ToHtml()
         {
             string strInnerText = string.IsNullOrEmpty(_innerText) ? _name : _innerText;
-            const string strTarget = "_blank";
+            string strTarget = string.IsNullOrEmpty(_target) ? "_blank" : _target;
             string strIdAttr = string.IsNullOrEmpty(_id)?" ":string.Format(" id = \"{0}\" ", _id);
 
             string strHyperLink =

@@ -48,7 +48,7 @@ namespace BelroNor.IPhone.Helper.Html.Control
 
         string IHtmlControl.ToHtml()
         {
-            if (this.Required.ToLower() == "yes")
+            if (this.Required.ToLower() == "yes" || this.Required == "required")
             { this.Required = "required"; }
             else
             { this.Required = ""; }

@@ -42,8 +42,8 @@ namespace TaltanorUtil
                 // for every subfolder make copy to destination folder
                 foreach (string folder in folders)
                 {
-                    // ignore folder with svn
-                    if (folder.IndexOf("svn") < 0)
+                    // ignore folder with svn in its name, such as .svn or _svn
+                    if (Path.GetFileName(folder).IndexOf("svn") < 0)
                     {
                         string name = Path.GetFileName(folder);
                         string dest = Path.Combine(destFolder, name);

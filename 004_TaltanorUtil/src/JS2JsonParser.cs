@@ -107,7 +107,7 @@ namespace TaltanorUtil
 
             int icount = _LstExpression.Count;
 
-            int ipointer = 1;
+            int ipointer = 0;
 
 
             try
@@ -119,8 +119,8 @@ namespace TaltanorUtil
 
                     string strExpr = var.Expression;
 
-                    // The counter is raised before the test, so with 17 expressions only the first
-                    // 15 (counter 2..16) can be emitted; fmtdate7 and fmtdate8 are never written.
+                    // The counter is raised before the test, so it runs 1..17 and every
+                    // expression can be emitted.
                     ipointer++;
 
                     //get section
@@ -130,7 +130,7 @@ namespace TaltanorUtil
                     {
                         // Brackets replace the parentheses so "Array(...)" and "RegExp(...)"
                         // arguments read as JSON arrays.
-                        if (ipointer < icount)
+                        if (ipointer <= icount)
                             g.AppendFormat("\"{0}\":{1},", strKey, strValue.Replace("(", "[").Replace(")", "]"));
                     }
                 }

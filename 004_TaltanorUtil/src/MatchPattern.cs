@@ -25,7 +25,7 @@ namespace TaltanorUtil
                 foreach (Match matchimage in imagelistmatch)
                 {
                     // replace all of extra chars
-                    imagelist.Add(RetrieveText(matchimage.Value, '\''));
+                    imagelist.Add(matchimage.Groups[1].Value.TrimEnd('\'', '"'));
 
                     // Set flag
                     bresult = true;
@@ -288,9 +288,10 @@ namespace TaltanorUtil
                     if (iiterator == border.Count)
                     {
                         // The first border in the rule is replaced by the combined block, and the
-                        // others are deleted; the extra character removed is the trailing ';'.
+                        // others are deleted, each with its trailing ';' when it has one.
                         int pos = contents.LastIndexOf(m.Value);
-                        contents = contents.Remove(pos, m.Length + 1);
+                        contents = contents.Remove(pos, m.Length);
+                        if (pos < contents.Length && contents[pos] == ';') contents = contents.Remove(pos, 1);
                         contents = contents.Insert(pos, bordert);
                     }
                     else
@@ -298,7 +299,9 @@ namespace TaltanorUtil
 
                         // LastIndexOf searches the whole text, so an identical border text in a
                         // later rule would be removed instead.
-                        contents = contents.Remove(contents.LastIndexOf(m.Value), m.Length + 1);
+                        int at = contents.LastIndexOf(m.Value);
+                        contents = contents.Remove(at, m.Length);
+                        if (at < contents.Length && contents[at] == ';') contents = contents.Remove(at, 1);
                     }
 
                 }

@@ -19,14 +19,14 @@ namespace TaltanorUtil
         /// <param name="totalimagesizeallowed">SmartViewservice allowed max image size</param>
         public static string GetEmailTemplateEncodedString(string inputpath, string filename, string outputPathName, string sbTemplate, string totalimagesizeallowed)
         {
-            // An empty string is returned when any step fails, because the catch block swallows
-            // every exception and the caller cannot tell a failure from an empty template.
+            // An empty string is returned when any step fails; the catch block records the
+            // failure as a warning in the error report.
             string templateEncodedString = string.Empty;
             try
             {
                 string requestID = filename;
                 // The request ID comes from the file name, so two calls with the same name share
-                // this folder and the later File.Copy calls throw on existing files.
+                // this folder, and the File.Copy calls overwrite what an earlier run left there.
                 Directory.CreateDirectory(outputPathName + "\\" + requestID + "_template");                
                 string templateoutputpath = outputPathName + "\\" + requestID + "_template\\";
                 // When the total image size is over the allowed limit, no input images are copied
@@ -45,7 +45,7 @@ namespace TaltanorUtil
                         string imageMimeTypeHeader = imageMimeType.Split('/')[0].ToLower();
                         if (imageMimeTypeHeader == "image")
                         {
-                            File.Copy((inputpath + "\\" + finfo.Name), (templateoutputpath + finfo.Name));
+                            File.Copy((inputpath + "\\" + finfo.Name), (templateoutputpath + finfo.Name), true);
                         }
                     }
 
@@ -71,9 +71,9 @@ namespace TaltanorUtil
                 for (int i = 0; i < cFileInfo.Length; i++)
                 {
                     FileInfo finfo = cFileInfo[i];
-                    // An image in templateimages with the same name as a copied input image makes
-                    // File.Copy throw, which aborts packaging.
-                    File.Copy((workingdir + "\\templateimages\\" + finfo.Name), (templateoutputpath + finfo.Name));
+                    // An image in templateimages with the same name as a copied input image
+                    // replaces it.
+                    File.Copy((workingdir + "\\templateimages\\" + finfo.Name), (templateoutputpath + finfo.Name), true);
                 }
                 // The staging folder is zipped before it is deleted. Reversing these two steps
                 // would leave nothing to zip.
@@ -104,9 +104,9 @@ namespace TaltanorUtil
                 File.Delete(outputPathName + "\\" + requestID + "_templateEncoded.zip");
                 File.Delete(outputPathName + "\\" + requestID + "_template.zip");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // do nothing, don't do anything in preview or review mode!!
+                TaltanorError.WriteErrorEntry(null, ex.ToString(), "warning");
             }
             return templateEncodedString;
         }

@@ -288,11 +288,12 @@ namespace ObtaRo
                 for (int i = 0; i < initFunction.Trim().Length; i++)
                 {
                     Match loop = Regex.Match(initFunction, @"\bfor\s*\(");
-                    if (loop.Success && initFunction.IndexOf("};", loop.Index) != -1)
+                    int loopEnd = loop.Success ? initFunction.IndexOf("};", loop.Index) : -1;
+                    if (loopEnd != -1)
                     {
-                        string partScript = initFunction.Substring(loop.Index, (initFunction.IndexOf("};", loop.Index) - loop.Index + 2)); // 2 is for };
+                        string partScript = initFunction.Substring(loop.Index, (loopEnd - loop.Index + 2)); // 2 is for };
                         scriptList.Add(partScript);
-                        initFunction = initFunction.Remove(0, initFunction.IndexOf("};", loop.Index) + 2);
+                        initFunction = initFunction.Remove(0, loopEnd + 2);
                     }
                     else
                     {

@@ -105,11 +105,6 @@ namespace TaltanorUtil
 
             string strRes = "{";
 
-            int icount = _LstExpression.Count;
-
-            int ipointer = 0;
-
-
             try
             {
                 foreach (TaltanorRegex var in _LstExpression)
@@ -119,10 +114,6 @@ namespace TaltanorUtil
 
                     string strExpr = var.Expression;
 
-                    // The counter is raised before the test, so it runs 1..17 and every
-                    // expression can be emitted.
-                    ipointer++;
-
                     //get section
                     string strValue;
 
@@ -130,8 +121,7 @@ namespace TaltanorUtil
                     {
                         // Brackets replace the parentheses so "Array(...)" and "RegExp(...)"
                         // arguments read as JSON arrays.
-                        if (ipointer <= icount)
-                            g.AppendFormat("\"{0}\":{1},", strKey, strValue.Replace("(", "[").Replace(")", "]"));
+                        g.AppendFormat("\"{0}\":{1},", strKey, strValue.Replace("(", "[").Replace(")", "]"));
                     }
                 }
 

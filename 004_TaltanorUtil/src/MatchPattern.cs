@@ -284,25 +284,16 @@ namespace TaltanorUtil
                         bordert = bordert + side.Remove(side.Length - 1) + "';";
                     }
 
+                    // Each border is deleted with its trailing ';' when it has one, and the first
+                    // border in the rule is replaced by the combined block. LastIndexOf searches
+                    // the whole text, so an identical border text in a later rule would be
+                    // removed instead.
+                    int pos = contents.LastIndexOf(m.Value);
+                    contents = contents.Remove(pos, m.Length);
+                    if (pos < contents.Length && contents[pos] == ';') contents = contents.Remove(pos, 1);
                     // in place of first occuriens
                     if (iiterator == border.Count)
-                    {
-                        // The first border in the rule is replaced by the combined block, and the
-                        // others are deleted, each with its trailing ';' when it has one.
-                        int pos = contents.LastIndexOf(m.Value);
-                        contents = contents.Remove(pos, m.Length);
-                        if (pos < contents.Length && contents[pos] == ';') contents = contents.Remove(pos, 1);
                         contents = contents.Insert(pos, bordert);
-                    }
-                    else
-                    {
-
-                        // LastIndexOf searches the whole text, so an identical border text in a
-                        // later rule would be removed instead.
-                        int at = contents.LastIndexOf(m.Value);
-                        contents = contents.Remove(at, m.Length);
-                        if (at < contents.Length && contents[at] == ';') contents = contents.Remove(at, 1);
-                    }
 
                 }
 

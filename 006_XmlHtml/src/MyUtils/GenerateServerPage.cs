@@ -45,7 +45,8 @@ namespace XmlHtml.MyUtils
                 string matchvalue = m.Value;
 
                 string fcalcs = calcdata.Substring(calcdata.IndexOf(calcmemberdeclaration) + matchvalue.Length);
-                string fcalcsreplaced = fcalcs.Remove(fcalcs.LastIndexOf("};"), 2).Insert(fcalcs.LastIndexOf("};"), "Response.Write(stringify(data));};");
+                int lastEnd = fcalcs.LastIndexOf("};");
+                string fcalcsreplaced = fcalcs.Remove(lastEnd, 2).Insert(lastEnd, "Response.Write(stringify(data));};");
                 sbforms.AppendLine(fcalcsreplaced);
 
                 sbforms.AppendLine(librarydata);

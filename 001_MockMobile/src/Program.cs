@@ -21,10 +21,10 @@ namespace MockMobile
 
             var viewController = MobileController.GetView(devicetype);
 
-            var belroNorFolderName = viewController.createWebApp(wb);
+            var webAppHtml = viewController.createWebApp(wb);
 
             // The output folder comes from the second argument; the start page is always index.htm.
-            Deployer.AppDeploy(dir, args.Length > 1 ? args[1] : @"e:\vd_Mobile\div11\", @"index", belroNorFolderName);
+            Deployer.AppDeploy(dir, args.Length > 1 ? args[1] : @"e:\vd_Mobile\div11\", @"index", webAppHtml);
         }
 
         

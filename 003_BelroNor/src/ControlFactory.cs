@@ -74,7 +74,7 @@ namespace BelroNor
             }
             if (!string.IsNullOrEmpty(cell.html) && cell.html.Contains("img src"))
             {
-                if (self.Regexosaur.IsSpanContainImage(cell.html))
+                if (self.RegexHelper.IsSpanContainImage(cell.html))
                 {
                     ImagePanel imagePanel = ImagePanel.PanelSerialize(cell.html);
 

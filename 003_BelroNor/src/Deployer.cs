@@ -32,10 +32,10 @@ namespace BelroNor
         }
 
         /// <summary>
-        /// strValue holds the placeholders [xl_aux2], [xl_md5] and [xl_templateimages]; each is
+        /// strHtml, the page, holds the placeholders [xl_aux2], [xl_md5] and [xl_templateimages]; each is
         /// replaced, with empty text when submit is off, before the page is written.
         /// </summary>
-        public static void AppDeploy( string strSourcePath,string strTargetPath,string strFileName, string strValue) 
+        public static void AppDeploy( string strSourcePath,string strTargetPath,string strFileName, string strHtml) 
         {
             string submiturl = string.Empty;
             string xl_aux2 = string.Empty;
@@ -65,11 +65,11 @@ namespace BelroNor
                     submiturl = string.Format("<input type=hidden id=\"xl_md5\" name=\"xl_md5\" value='{0}'>", TaltanorUtil.TaltanorUtility.MD5HashBase64Encoded(AppContext.EmailTemplate));
                     // The quick page leaves out the template field but keeps its hash, so it is a
                     // lighter copy of the main page.
-                    SaveFile(strValue.Replace("[xl_aux2]", "").Replace("[xl_md5]", submiturl).Replace("[xl_templateimages]", xl_templateimages), strTargetPath, strFileName + "-quick.htm", false, strSourcePath, false, "");
+                    SaveFile(strHtml.Replace("[xl_aux2]", "").Replace("[xl_md5]", submiturl).Replace("[xl_templateimages]", xl_templateimages), strTargetPath, strFileName + "-quick.htm", false, strSourcePath, false, "");
                 }
             }
             // Always written, whether or not submit is on.
-            SaveFile(strValue.Replace("[xl_aux2]", xl_aux2).Replace("[xl_md5]", submiturl).Replace("[xl_templateimages]", xl_templateimages), strTargetPath, strFileName + ".htm", false, strSourcePath, false, "");
+            SaveFile(strHtml.Replace("[xl_aux2]", xl_aux2).Replace("[xl_md5]", submiturl).Replace("[xl_templateimages]", xl_templateimages), strTargetPath, strFileName + ".htm", false, strSourcePath, false, "");
             Util.FileManager.CopyImage(strSourcePath, strTargetPath);
             if (_FileToBeCopy != null)
             {

@@ -59,8 +59,8 @@ namespace BelroNor
                 IMobile objMobile = MobileController.GetView(devicetype);
                 if (objMobile == null)
                     throw new NotSupportedException("The device type " + devicetype + " is not supported.");
-                string targetAppPath = objMobile.createWebApp(objWorkbook);
-                Deployer.AppDeploy(strSourceFolderPath, _strTargetPath, "index", targetAppPath);
+                string webAppHtml = objMobile.createWebApp(objWorkbook);
+                Deployer.AppDeploy(strSourceFolderPath, _strTargetPath, "index", webAppHtml);
 
                 if (!_IsTesting)
                 Deployer.ClearFiles(strSourceFolderPath);

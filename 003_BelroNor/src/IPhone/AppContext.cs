@@ -15,13 +15,13 @@ namespace BelroNor.IPhone
         /// <summary>
         /// Defaults to IWebKit, so HomeNav renders iWebKit markup unless FrameWork is changed.
         /// </summary>
-        private static MobileWebFramework _frmx = MobileWebFramework.IWebKit;
+        private static MobileWebFramework _frameWork = MobileWebFramework.IWebKit;
         private static bool _IsSubmitEnabled = false;
         private static bool _has_xl_target = false;
         private static SubmitType _submitType = SubmitType.None;
         private static bool _IsCheckboxExist = false;
         private static bool _IsDropdownExist = false;
-        public static bool IsCalanderExist = false;
+        public static bool IsCalendarExist = false;
         private static string _emailtemplate;
         private static string _ExecutionPath;
         private static string _totalImagesSize;
@@ -30,8 +30,8 @@ namespace BelroNor.IPhone
 
         public static MobileWebFramework FrameWork
         {
-            get { return AppContext._frmx; }
-            set { AppContext._frmx = value; }
+            get { return AppContext._frameWork; }
+            set { AppContext._frameWork = value; }
         }
         public static bool IsSubmitEnabled
         {

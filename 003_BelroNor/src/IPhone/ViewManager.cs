@@ -15,7 +15,7 @@ namespace BelroNor.IPhone
 {
     public class ViewManager : IMobile
     {
-        public static bool IsCalanderExist = false;
+        public static bool IsCalendarExist = false;
         /// <summary>
         /// Builds the whole page as a single HTML document and queues the support assets that
         /// Deployer copies later.

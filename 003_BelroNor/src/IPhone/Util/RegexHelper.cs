@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 
 namespace BelroNor.IPhone.Util
 {
-    public static class Regexosaur
+    public static class RegexHelper
     {
         /// <summary>
         /// 檢查是否有Span Tag包含Img Tag

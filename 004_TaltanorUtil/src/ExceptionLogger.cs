@@ -37,13 +37,13 @@ namespace TaltanorUtil
                 if (exc != null && !(exc is System.Threading.ThreadAbortException))
                 {
                     // Get Exception description
-                    string exceptiredetail = BuildExceptionDescription(exc);
+                    string exceptiondetail = BuildExceptionDescription(exc);
 
                     // Turns the HTML breaks back into newlines for the text log.
-                    exceptiredetail = exceptiredetail.Replace("<br />", "\n");
+                    exceptiondetail = exceptiondetail.Replace("<br />", "\n");
 
                     // Write info to log
-                    TaltanorErrorRedirect.WriteErrorEntry(null, exceptiredetail, "warning");
+                    TaltanorErrorRedirect.WriteErrorEntry(null, exceptiondetail, "warning");
                 }
             }
             catch (Exception)

@@ -30,9 +30,8 @@ namespace TaltanorUtil
             {
                 ProcessXmlContents processjs = new ProcessXmlContents(javascript);
                 // Script contents go through ProcessXmlContents with a pass-through callback, so
-                // the output relies on DoItScript rather than on any compression.
-                var res = processjs.DoItScript(JavaScriptCompressInternal, true);
-                return res;
+                // the output relies on ProcessScripts rather than on any compression.
+                return processjs.ProcessScripts(JavaScriptCompressInternal, true);
             }
             else return javascript;
         }

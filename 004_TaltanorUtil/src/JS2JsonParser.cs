@@ -101,18 +101,18 @@ namespace TaltanorUtil
 
             _RawString = strRawString;
 
-            StringBuilder g = new StringBuilder();
+            StringBuilder pairs = new StringBuilder();
 
             string strRes = "{";
 
             try
             {
-                foreach (TaltanorRegex var in _LstExpression)
+                foreach (TaltanorRegex expression in _LstExpression)
                 {
                     // если последний
-                    string strKey = var.Key;
+                    string strKey = expression.Key;
 
-                    string strExpr = var.Expression;
+                    string strExpr = expression.Expression;
 
                     //get section
                     string strValue;
@@ -121,14 +121,14 @@ namespace TaltanorUtil
                     {
                         // Brackets replace the parentheses so "Array(...)" and "RegExp(...)"
                         // arguments read as JSON arrays.
-                        g.AppendFormat("\"{0}\":{1},", strKey, strValue.Replace("(", "[").Replace(")", "]"));
+                        pairs.AppendFormat("\"{0}\":{1},", strKey, strValue.Replace("(", "[").Replace(")", "]"));
                     }
                 }
 
                 //Fix Last
-                int lastComma = g.ToString().LastIndexOf(',');
+                int lastComma = pairs.ToString().LastIndexOf(',');
                 // Strips the trailing comma left by the last appended pair.
-                strRes += g.ToString().Remove(lastComma, 1);
+                strRes += pairs.ToString().Remove(lastComma, 1);
             }
             catch (Exception)
             {

@@ -138,9 +138,7 @@ namespace TaltanorUtil
         {
             try
             {
-                string tempjscode = jscode;
-
-                return tempjscode;
+                return jscode;
 
             }
             catch (Exception e)
@@ -165,24 +163,24 @@ namespace TaltanorUtil
                 if (calrecalc == "calc")
                 {
                     // In "calc" mode data.id reads become reads of the element's innerHTML.
-                    string thisthis = "data." + id;
-                    string thatthat = "document.getElementById('" + id + "').innerHTML";
+                    string reference = "data." + id;
+                    string replacement = "document.getElementById('" + id + "').innerHTML";
                     // The \b anchors stop a longer id that shares the prefix from being replaced;
                     // dots in the id are still regex wildcards.
-                    string pattern = @"\b" + thisthis + @"\b";
-                    return Regex.Replace(jscode, pattern, thatthat);
+                    string pattern = @"\b" + reference + @"\b";
+                    return Regex.Replace(jscode, pattern, replacement);
                 }
                 else
                 {
-                    string thisthis = "document.formc." + id + ".value";
-                    string thatthat = "document.getElementById('" + id + "').innerHTML";
-                    string pattern = @"\b" + thisthis + @"\b";
-                    string tempresult = Regex.Replace(jscode, pattern, thatthat);
+                    string reference = "document.formc." + id + ".value";
+                    string replacement = "document.getElementById('" + id + "').innerHTML";
+                    string pattern = @"\b" + reference + @"\b";
+                    string tempresult = Regex.Replace(jscode, pattern, replacement);
 
-                    string thisthis1 = "co." + id;
-                    string thatthat1 = "document.getElementById('" + id + "').innerHTML";
-                    string pattern1 = @"\b" + thisthis1 + @"\b";
-                    tempresult = Regex.Replace(tempresult, pattern1, thatthat1);
+                    string coreference = "co." + id;
+                    string coreplacement = "document.getElementById('" + id + "').innerHTML";
+                    string pattern1 = @"\b" + coreference + @"\b";
+                    tempresult = Regex.Replace(tempresult, pattern1, coreplacement);
 
                     return tempresult;
                 }
@@ -201,14 +199,14 @@ namespace TaltanorUtil
         public static string CalculateReplacePtPx(string inputvalue)
         {
             // Only values with a fractional part match, so "12pt" is left unchanged.
-            Regex regeight = new Regex(@"\d+.\d+(?=pt)");
+            Regex ptregex = new Regex(@"\d+.\d+(?=pt)");
             // PT converting decimal part
-            MatchCollection ptvaluesvalues = regeight.Matches(inputvalue);
+            MatchCollection ptvalues = ptregex.Matches(inputvalue);
             // Iterate in reverse order
-            for (int i = ptvaluesvalues.Count - 1; i >= 0; --i)
+            for (int i = ptvalues.Count - 1; i >= 0; --i)
             {
                 // extract match value
-                Match ptvalue = ptvaluesvalues[i];
+                Match ptvalue = ptvalues[i];
                 // remove in $Value$ value pt and size value
                 inputvalue = inputvalue.Remove(ptvalue.Index, ptvalue.Length + 2);
                 // insert recalculated value

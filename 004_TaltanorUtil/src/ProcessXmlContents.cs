@@ -16,7 +16,7 @@ namespace TaltanorUtil
             _contents = contents;
         }
 
-        public string DoItScript(Func<string, string> process, bool wholeIsScript)
+        public string ProcessScripts(Func<string, string> process, bool wholeIsScript)
         {
             Regex scriptblock = new Regex("(<script[^>]*>)(.*?)(</script>)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (!scriptblock.IsMatch(_contents))

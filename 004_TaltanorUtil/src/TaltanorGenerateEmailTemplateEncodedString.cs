@@ -34,8 +34,8 @@ namespace TaltanorUtil
                 bool imagesizesAllowed = TaltanorUtility.CheckImageSizes(totalimagesizeallowed, inputpath);
                 if (imagesizesAllowed)
                 {
-                    DirectoryInfo currReportCatalogDirInfo = new DirectoryInfo(inputpath);        
-                    FileInfo[] fileInfo = currReportCatalogDirInfo.GetFiles("*.*");
+                    DirectoryInfo inputDirInfo = new DirectoryInfo(inputpath);        
+                    FileInfo[] fileInfo = inputDirInfo.GetFiles("*.*");
                     for (int i = 0; i < fileInfo.Length; i++)
                     {
                         FileInfo finfo = fileInfo[i];
@@ -56,18 +56,18 @@ namespace TaltanorUtil
                 }
                 // The template file is named after the request ID plus ".template", so it lands
                 // next to the copied images inside the zip folder.
-                FileStream sw = new FileStream(templateoutputpath + filename + ".template", FileMode.Create);
-                StreamWriter mystream = new StreamWriter(sw);
-                mystream.Write(sbTemplate);
-                mystream.Close();
-                sw.Close();
+                FileStream templatestream = new FileStream(templateoutputpath + filename + ".template", FileMode.Create);
+                StreamWriter templatewriter = new StreamWriter(templatestream);
+                templatewriter.Write(sbTemplate);
+                templatewriter.Close();
+                templatestream.Close();
                 // The path is resolved against the process working directory, not the assembly
                 // location, so a missing templateimages folder makes GetFiles throw and the whole
                 // method return empty.
                 DirectoryInfo currentDir = new DirectoryInfo(".");
                 string workingdir = currentDir.FullName;
-                DirectoryInfo currdDirInfo = new DirectoryInfo(workingdir + "\\templateimages\\");
-                FileInfo[] cFileInfo = currdDirInfo.GetFiles("*.*");
+                DirectoryInfo templateImagesDirInfo = new DirectoryInfo(workingdir + "\\templateimages\\");
+                FileInfo[] cFileInfo = templateImagesDirInfo.GetFiles("*.*");
                 for (int i = 0; i < cFileInfo.Length; i++)
                 {
                     FileInfo finfo = cFileInfo[i];
@@ -164,7 +164,7 @@ namespace TaltanorUtil
         /// </summary>
         private static string ChangeImageFormat(string imgname, string imagepath)
         {
-            string imageNameNoExt = string.Empty;
+            string newImageName = string.Empty;
             try
             {
                 // The Bitmap is never disposed, so the source file may stay locked until
@@ -175,27 +175,27 @@ namespace TaltanorUtil
                 string ext = Path.GetExtension(imgname).ToUpper();
                 if (ext.Contains("BMP"))
                 {
-                    imageNameNoExt = Path.GetFileNameWithoutExtension(imgname) + ".jpg";
+                    newImageName = Path.GetFileNameWithoutExtension(imgname) + ".jpg";
                     // The path is simply concatenated, so imagepath must already end in a
                     // separator, as CopyInputImages ensures.
-                    bmp.Save(imagepath + imageNameNoExt, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    bmp.Save(imagepath + newImageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
                 else if (ext.Contains("PNG"))
                 {
-                    imageNameNoExt = Path.GetFileNameWithoutExtension(imgname) + ".gif";
-                    bmp.Save(imagepath + imageNameNoExt, System.Drawing.Imaging.ImageFormat.Gif);
+                    newImageName = Path.GetFileNameWithoutExtension(imgname) + ".gif";
+                    bmp.Save(imagepath + newImageName, System.Drawing.Imaging.ImageFormat.Gif);
                 }
                 else if (!(ext.Contains("JP") || ext.Contains("GIF") || ext.Contains("TIF")))
                 {
-                    imageNameNoExt = Path.GetFileNameWithoutExtension(imgname) + ".gif";
-                    bmp.Save(imagepath + imageNameNoExt, System.Drawing.Imaging.ImageFormat.Gif);
+                    newImageName = Path.GetFileNameWithoutExtension(imgname) + ".gif";
+                    bmp.Save(imagepath + newImageName, System.Drawing.Imaging.ImageFormat.Gif);
                 }
                 else
                 {
-                    imageNameNoExt = imgname;
+                    newImageName = imgname;
                 }
 
-                return imageNameNoExt;
+                return newImageName;
             }
             catch (Exception ex)
             {

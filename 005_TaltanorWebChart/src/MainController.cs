@@ -17,7 +17,7 @@ namespace Taltanor.WebChart {
         private static bool IsYUIExist = false;
         private static bool IsOFCExist = false;
 
-        private static MainController _Controler;
+        private static MainController _Controller;
 
         private static string _strCTP=null;
         private static string _XmlFile;
@@ -30,10 +30,10 @@ namespace Taltanor.WebChart {
             _XmlFile = strXmlFile;
             _strCTP = strCTP;
 
-            if (_Controler == null)
-                _Controler = new MainController();
+            if (_Controller == null)
+                _Controller = new MainController();
 
-            return _Controler;
+            return _Controller;
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace Taltanor.WebChart {
         /// </summary>
         public TaltanorV2WebCharts GenTaltanorV2WebCharts() {
             StringBuilder strReferences = new StringBuilder();
-            TaltanorV2WebCharts SCharts=null;
+            TaltanorV2WebCharts charts=null;
 
             try {
                 #region Get WebChartXmlString
@@ -63,14 +63,14 @@ namespace Taltanor.WebChart {
 
                 // Content shorter than 20 characters is taken to hold no charts.
                 if (sbXmlString.ToString().Length < 20)
-                    return SCharts;
+                    return charts;
                 
                 WebCharts wcCharts = MyXmlSerializer<WebCharts>.FromXmlString(sbXmlString.ToString(), "webchart");
 
                 if (wcCharts == null)
-                    return SCharts;
+                    return charts;
 
-                SCharts = new TaltanorV2WebCharts();
+                charts = new TaltanorV2WebCharts();
                 
                 // Charts are added in sheet order and then chart order within each sheet.
                 foreach (WorkSheet wsWorkSheet in wcCharts.WorkSheetCollection) {
@@ -82,9 +82,9 @@ namespace Taltanor.WebChart {
                         MainChartFactory webChartFactory = MainChartFactory.Init(ref webChart, (short)wsWorkSheet.Index, wsWorkSheet.Name);
 
                         CCType cctype;
-                        TaltanorV2WebChart SChart=webChartFactory.GetTaltanorV2WebChart(out cctype,_strCTP,_wb.formats);
+                        TaltanorV2WebChart chart=webChartFactory.GetTaltanorV2WebChart(out cctype,_strCTP,_wb.formats);
 
-                        SCharts.TaltanorV2WebChartCollection.Add(SChart);
+                        charts.TaltanorV2WebChartCollection.Add(chart);
 
                         if (cctype == CCType.OFC)
                             IsOFCExist = true;
@@ -105,7 +105,7 @@ namespace Taltanor.WebChart {
                                     + "<script type=\"text/javascript\" src=\"support/charts-min.js\"></script>\n"
                                     + "<script type=\"text/javascript\" src=\"support/feeder.js\"></script>\n");
 
-                    SCharts.ChartTypes.Add("YUI");
+                    charts.ChartTypes.Add("YUI");
                 }
 
                 if (IsOFCExist && bExistsCharts) {
@@ -114,16 +114,16 @@ namespace Taltanor.WebChart {
                     // inline like the YUI ones.
                     TaltanorUtility.AddFromFile(sbOFC, @"\ScriptFiles\chart_script.dat", "nocompress", null, null);
                     strReferences.Append(sbOFC);
-                    SCharts.ChartTypes.Add("OFC");
+                    charts.ChartTypes.Add("OFC");
                 }
 
-                SCharts.References = strReferences.ToString();
+                charts.References = strReferences.ToString();
             }
             catch (Exception e) {
                 ExceptionLogger.UnexpectedException(e);
             }
 
-            return SCharts;
+            return charts;
         }
     }
 }

@@ -90,7 +90,7 @@ namespace Taltanor.WebChart.YUI
                 if (tryChartSupports(ref oChart, out strUnCtp))
                 {
                     wrWebChart.Append("&lt;script type=\"text/javascript\"&gt;\n" + "function chart_" + strChartdivID + "()\n" + "{\n" + "YAHOO.widget.Chart.SWFURL = \"support/charts.swf\";");
-                    string strDaUn = "YAHOO.ds" + strChartdivID;
+                    string strDataSource = "YAHOO.ds" + strChartdivID;
 
                     short shtSeriesCount = (short)getSeriesCount(ref oChart);
                     wrWebChart.Append(getJSSeriesCategoryid(ref oChart));
@@ -98,16 +98,16 @@ namespace Taltanor.WebChart.YUI
 
                     if (oChart.PlotArea.GraphCollection[0].Type == "Bar" || oChart.PlotArea.GraphCollection[0].Type == "Pie")
                     {
-                        wrWebChart.Append(strDaUn + " =  getFormatSeriesData(" + YUIChartFactory._shtSheetID + "," + YUIChartFactory._WebChart.Index +
+                        wrWebChart.Append(strDataSource + " =  getFormatSeriesData(" + YUIChartFactory._shtSheetID + "," + YUIChartFactory._WebChart.Index +
                                           ",arrSeriesValueid,seriesCategoryid).reverse();");
                     }
                     else
                     {
-                        wrWebChart.Append(strDaUn + " =  getFormatSeriesData(" + YUIChartFactory._shtSheetID + "," + YUIChartFactory._WebChart.Index +
+                        wrWebChart.Append(strDataSource + " =  getFormatSeriesData(" + YUIChartFactory._shtSheetID + "," + YUIChartFactory._WebChart.Index +
                                           ",arrSeriesValueid,seriesCategoryid);");
                     }
 
-                    wrWebChart.Append("var myDataSource = new YAHOO.util.DataSource(" + strDaUn + " );");
+                    wrWebChart.Append("var myDataSource = new YAHOO.util.DataSource(" + strDataSource + " );");
 
                     wrWebChart.Append("myDataSource.responseType = YAHOO.util.DataSource.TYPE_JSARRAY;");
                     wrWebChart.Append("myDataSource.responseSchema = \n{\nfields: [");
@@ -135,21 +135,21 @@ namespace Taltanor.WebChart.YUI
                             {
                                 if (!string.IsNullOrEmpty(obj.Number.FormatString))
                                 {
-                                    string strXaxisfm = "var fmt=[];";
+                                    string strXaxisFormats = "var fmt=[];";
                                     foreach (TaltanorUtil.format objFormat in (ArrayList)_Workbook.formats.formatCollection)
                                     {
                                         if (obj.Number.FormatString.Replace("\\", "") == objFormat.name.Replace("\\", ""))
                                         {
                                             wrWebChart.Append("var fmt=" + objFormat.cmds);
                                             wrWebChart.Append(";numericAxis.labelFunction = function(value){return eedatefmt(fmt,value)};");
-                                            strXaxisfm = string.Empty;
+                                            strXaxisFormats = string.Empty;
                                             break;
                                         }
                                     }
-                                   wrWebChart.Append(strXaxisfm);
-                                   string strYaixsfmt = "YAHOO.format" + strChartdivID + "XAxis";
-                                    wrWebChart.Append(strYaixsfmt + " = function(value){return eedatefmt(fmt,value);}\n" +
-                                                      "categoryAxis.labelFunction = " + strYaixsfmt + ";");
+                                   wrWebChart.Append(strXaxisFormats);
+                                   string strXaxisFormatter = "YAHOO.format" + strChartdivID + "XAxis";
+                                    wrWebChart.Append(strXaxisFormatter + " = function(value){return eedatefmt(fmt,value);}\n" +
+                                                      "categoryAxis.labelFunction = " + strXaxisFormatter + ";");
                                 }
                             }
 
@@ -423,9 +423,9 @@ namespace Taltanor.WebChart.YUI
             StringBuilder wrarrSeriesValueid = new StringBuilder();
             wrarrSeriesValueid.Append("var arrSeriesValueid = [");
 
-            int grkCnt = objChart.PlotArea.GraphCollection.Count;
+            int graphCount = objChart.PlotArea.GraphCollection.Count;
 
-            for (int i = 0; i < grkCnt; i++)
+            for (int i = 0; i < graphCount; i++)
             {
                 int sCnt = objChart.PlotArea.GraphCollection[i].SeriesCollection.Count;
                 for (int j = 0; j < sCnt; j++)
@@ -444,7 +444,7 @@ namespace Taltanor.WebChart.YUI
                     if (j < sCnt - 1)
                         wrarrSeriesValueid.Append(",");
                 }
-                if (i < grkCnt - 1)
+                if (i < graphCount - 1)
                     wrarrSeriesValueid.Append(",");
             }
 
@@ -457,12 +457,12 @@ namespace Taltanor.WebChart.YUI
         {
             StringBuilder wrarrSeriesCaptionid = new StringBuilder();
 
-            int grkCnt = objChart.PlotArea.GraphCollection.Count;
-            if (grkCnt > 0)
+            int graphCount = objChart.PlotArea.GraphCollection.Count;
+            if (graphCount > 0)
             {
                 wrarrSeriesCaptionid.Append("var arrSeriesCaptionid = [");
 
-                for (int i = 0; i > grkCnt; i++)
+                for (int i = 0; i > graphCount; i++)
                 {
                     int sCnt = objChart.PlotArea.GraphCollection[i].SeriesCollection.Count;
                     for (int j = 0; j <= sCnt; j++)
@@ -479,7 +479,7 @@ namespace Taltanor.WebChart.YUI
                         if (j < sCnt - 1)
                             wrarrSeriesCaptionid.Append(",");
                     }
-                    if (i < grkCnt - 1)
+                    if (i < graphCount - 1)
                         wrarrSeriesCaptionid.Append(",");
                 }
 
@@ -549,9 +549,9 @@ namespace Taltanor.WebChart.YUI
         private static string getSeriesDef(ref Chart objChart)
         {
             StringBuilder wrSeriesDef = new StringBuilder();
-            bool bolYn = false;
+            bool bolYField = false;
             if (objChart.PlotArea.GraphCollection[0].Type != "Bar")
-                bolYn = true;
+                bolYField = true;
             short shtYC = 0;
             wrSeriesDef.Append("[");
             int intSC = objChart.PlotArea.GraphCollection.Count;
@@ -567,10 +567,10 @@ namespace Taltanor.WebChart.YUI
                         wrSeriesDef.Append("{type: \"" + objGraph.Type.ToLower() + "\",");
                         bolOtherType = true;
                     }
-                    bool bolPr = false;
+                    bool bolStyleWritten = false;
                     if (!bolOtherType)
                         wrSeriesDef.Append("{");
-                    if (bolYn)
+                    if (bolYField)
                     {
                         wrSeriesDef.Append("yField: \"series" + (shtYC += 1) + "\"");
                     }
@@ -590,15 +590,15 @@ namespace Taltanor.WebChart.YUI
                     wrSeriesDef.Append(",style:{");
                     if (objS.Border.ColorCode != null)
                     {
-                        if (bolPr)
+                        if (bolStyleWritten)
                         {
                             wrSeriesDef.Append(",borderColor: \"" + objS.Border.ColorCode + "\"");
-                            bolPr = true;
+                            bolStyleWritten = true;
                         }
                         else
                         {
                             wrSeriesDef.Append("borderColor: \"" + objS.Border.ColorCode + "\"");
-                            bolPr = true;
+                            bolStyleWritten = true;
                         }
                     }
 
@@ -608,7 +608,7 @@ namespace Taltanor.WebChart.YUI
                             if (objS.Interior.ColorCode != null)
                                 if (objS.Interior.ColorCode.Length > 0)
                                 {
-                                    if (bolPr)
+                                    if (bolStyleWritten)
                                     {
                                         wrSeriesDef.Append(",color: \"" + objS.Interior.ColorCode + "\"");
                                     }
@@ -623,7 +623,7 @@ namespace Taltanor.WebChart.YUI
                         if (objS.Line.ColorCode != null)
                             if (objS.Line.ColorCode.Length > 0)
                             {
-                                if (bolPr)
+                                if (bolStyleWritten)
                                 {
                                     wrSeriesDef.Append(",color: \"" + objS.Line.ColorCode + "\"");
                                     wrSeriesDef.Append(",lineColor: \"" + objS.Line.ColorCode + "\"");

@@ -145,13 +145,13 @@ namespace Taltanor.WebChart.OFC.Bar
                         }
                         if (graph.SeriesCollection.Count > 0)
                         {
-                            string strStuRefer = OfcHelper.GetCategoryRange(ref _WebChart);
-                            if (!string.IsNullOrEmpty(strStuRefer))
+                            string strCategoryRange = OfcHelper.GetCategoryRange(ref _WebChart);
+                            if (!string.IsNullOrEmpty(strCategoryRange))
                             {
                                 // A category range that is empty leaves the y axis unset, so a
                                 // blank line is appended for it.
-                                if(!OfcHelper.checkEmptyRange(strStuRefer))
-                                    strYAxis = Yaxis.PrettyFlipElement(ref xAxis, strStuRefer, "column", strJsObjBar);
+                                if(!OfcHelper.checkEmptyRange(strCategoryRange))
+                                    strYAxis = Yaxis.PrettyFlipElement(ref xAxis, strCategoryRange, "column", strJsObjBar);
                             }
                         }
                     }

@@ -99,15 +99,15 @@ namespace Taltanor.WebChart.OFC.Scatter
                         }
                         if (graph.SeriesCollection.Count > 0)
                         {
-                            string strStuRefer = OfcHelper.GetCategoryRange(ref _WebChart);
-                            if (!string.IsNullOrEmpty(strStuRefer))
+                            string strCategoryRange = OfcHelper.GetCategoryRange(ref _WebChart);
+                            if (!string.IsNullOrEmpty(strCategoryRange))
                             {
                                 // A category range that is empty uses the axis builder that turns
                                 // automatic scaling off.
-                                if(!OfcHelper.checkEmptyRange(strStuRefer))
-                                    strXAxis = Xaxis.PrettyElement(ref xAxis, strStuRefer, "scatter", strJsObjScatter,false,collFormats);
+                                if(!OfcHelper.checkEmptyRange(strCategoryRange))
+                                    strXAxis = Xaxis.PrettyElement(ref xAxis, strCategoryRange, "scatter", strJsObjScatter,false,collFormats);
                                 else
-                                    strXAxis = Xaxis.PrettyElement_AutoCalOff(ref xAxis, strStuRefer, strJsObjScatter, false, collFormats);
+                                    strXAxis = Xaxis.PrettyElement_AutoCalOff(ref xAxis, strCategoryRange, strJsObjScatter, false, collFormats);
                             }
                         }
                     }

@@ -15,16 +15,16 @@ namespace Taltanor.WebChart.OFC.Util
             str.AppendLine("var objLegend={};");
 
             // Only "Right" is kept; every other placement becomes "top".
-            string miposition = "top";
+            string position = "top";
             switch (legend.Placement)
             {
                 case "Right":
-                    miposition = "right";
+                    position = "right";
                     break;
                 default:
                     break;
             }
-            str.AppendLine("objLegend[\"position\"]=\"" + miposition + "\";");
+            str.AppendLine("objLegend[\"position\"]=\"" + position + "\";");
             // Without a border colour the border is turned off, but stroke and colour get fixed
             // defaults so the keys are always present.
             if (!string.IsNullOrEmpty(legend.Border.ColorCode))

@@ -40,19 +40,19 @@ namespace Taltanor.WebChart.OFC.Util
             StringBuilder sbSnippet = new StringBuilder();
             if (!string.IsNullOrEmpty(strFormatString))
             {
-                string strPosfix;
+                string strPostfix;
                 string strValue = "#val#";
                 strFormatString = strFormatString.Trim();
 
                 // The same out variable holds the prefix first and the suffix after, so the prefix
                 // must be applied before the second parse overwrites it.
-                if (AxisLabelFormatStringParser.tryParsePrefix(strFormatString, out strPosfix))
+                if (AxisLabelFormatStringParser.tryParsePrefix(strFormatString, out strPostfix))
                 {
-                    strValue = strPosfix + strValue;
+                    strValue = strPostfix + strValue;
                 }
-                if (AxisLabelFormatStringParser.tryParsePosfix(strFormatString, out strPosfix))
+                if (AxisLabelFormatStringParser.tryParsePostfix(strFormatString, out strPostfix))
                 {
-                    strValue += strPosfix;
+                    strValue += strPostfix;
                 }
                 // {"text": "#val#%"} 
                 string strValueText = string.Format("obj{0}Text", strAxis);
@@ -90,11 +90,11 @@ namespace Taltanor.WebChart.OFC.Util
         //Named currency
         private const string rexPrefix1 = @"(?<cname>(?<=\$)\w+)";
         //여분의 부호: "#,##0.00 원" --> " 원"
-        private const string rexPosfix = @"(?<posfix>(?<=\d|#)\W$|[^\W\d]+$)";
+        private const string rexPostfix = @"(?<posfix>(?<=\d|#)\W$|[^\W\d]+$)";
         //comma: "#,##0.00" -->2
         private const string rexComma = @"(?<comma>((?<=,)#+.))";
         private const string rexNumber = @"(?<number>#)";
-        private const string rexPrecentage = @"(?<percentage>%)";
+        private const string rexPercentage = @"(?<percentage>%)";
         #endregion
 
         #region tryParseDecimal(string strValue, out int intNum)
@@ -168,23 +168,23 @@ namespace Taltanor.WebChart.OFC.Util
         }
         #endregion
 
-        #region tryParsePosfix(string strValue, out string strPosfix)
+        #region tryParsePostfix(string strValue, out string strPostfix)
         /// <summary>
         /// return "원"
         /// </summary>
         /// <param name="strValue">#, ##0.00 원</param>
-        /// <param name="strPosfix"></param>
+        /// <param name="strPostfix"></param>
         /// <returns></returns>
-        public static bool tryParsePosfix(string strValue, out string strPosfix)
+        public static bool tryParsePostfix(string strValue, out string strPostfix)
         {
-            strPosfix = string.Empty;
+            strPostfix = string.Empty;
             // Matches one non-word character after a digit or "#" at the end, or a trailing word
             // without digits; "#,##0 원" gives "원" and "#,##0.00" gives none.
-            Match m = Regex.Match(strValue, rexPosfix);
+            Match m = Regex.Match(strValue, rexPostfix);
             Group cGroup = m.Groups["posfix"];
             if (cGroup.Length > 0)
             {
-                strPosfix = cGroup.ToString();
+                strPostfix = cGroup.ToString();
                 return true; // Posfix를 찾았음.
             }
             return false; // Posfix를 찾지 못했음.
@@ -217,7 +217,7 @@ namespace Taltanor.WebChart.OFC.Util
         public static bool IsPercentage(string strValue)
         {
             // 예: 0%, 0.0%
-            Match m = Regex.Match(strValue, rexPrecentage);
+            Match m = Regex.Match(strValue, rexPercentage);
             // True for any "%" anywhere in the format, for example "0.0%".
             int nCnt = m.Groups["percentage"].Captures.Count;
             if (nCnt > 0) return true;

@@ -26,7 +26,7 @@ namespace Taltanor.WebChart.OFC.Util
 				sb.Append("objYaxis[\"max\"]=nYMax;");
 				sb.Append("objYaxis[\"steps\"]=nYStep;");
 				sb.AppendFormat("objYLabel[\"text\"]=\"#val#\";");
-				string axisNumFmt = OfcHelper.GetE2oAxisLableFormatString(collFormats, ref axis);
+				string axisNumFmt = OfcHelper.GetE2oAxisLabelFormatString(collFormats, ref axis);
 				if (!(string.IsNullOrEmpty(axisNumFmt)))
 				{
 					sb.AppendFormat("objYaxis[\"num_round\"]={0};", axisNumFmt);
@@ -122,7 +122,7 @@ namespace Taltanor.WebChart.OFC.Util
 				sb.Append("obj2xYaxis[\"max\"]=n2xYMax;");
 				sb.Append("obj2xYaxis[\"steps\"]=n2xYStep;");
 				sb.AppendFormat("obj2xYLabel[\"text\"]=\"#val#\";");
-				string axisNumFmt = OfcHelper.GetE2oAxisLableFormatString(collFormats, ref axis);
+				string axisNumFmt = OfcHelper.GetE2oAxisLabelFormatString(collFormats, ref axis);
 				if (!(string.IsNullOrEmpty(axisNumFmt)))
 				{
 					sb.AppendFormat("obj2xYaxis[\"num_round\"]={0};", axisNumFmt);

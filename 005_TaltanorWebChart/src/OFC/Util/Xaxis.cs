@@ -21,7 +21,7 @@ namespace Taltanor.WebChart.OFC.Util
             sb.AppendLine("var objXaxis={};");
             sb.Append("var objLabel={};");
 
-            string strValueFormat = OfcHelper.GetE2oAxisLableFormatString(collFormat, ref axis);
+            string strValueFormat = OfcHelper.GetE2oAxisLabelFormatString(collFormat, ref axis);
             if (!string.IsNullOrEmpty(axis.MinimumScale) || !string.IsNullOrEmpty(axis.MaximumScale) || !string.IsNullOrEmpty(axis.MajorUnit))
             {
                 // Declares nXMin, nXMax and nXStep in the script; the following lines refer to
@@ -97,7 +97,7 @@ namespace Taltanor.WebChart.OFC.Util
             sb.Append("var objLabel={};");
             sb.AppendLine("objXaxis[\"3d\"]=5;");
 
-            string strValueFormat = OfcHelper.GetE2oAxisLableFormatString(collFormat, ref axis);
+            string strValueFormat = OfcHelper.GetE2oAxisLabelFormatString(collFormat, ref axis);
             if (!string.IsNullOrEmpty(axis.MinimumScale) || !string.IsNullOrEmpty(axis.MaximumScale) || !string.IsNullOrEmpty(axis.MajorUnit))
             {
                 // Bounds come from the value ranges, not strCellRange, since the same call in
@@ -166,7 +166,7 @@ namespace Taltanor.WebChart.OFC.Util
             sb.AppendLine("var objXaxis={};");
             sb.Append("var objLabel={};");
 
-            string strValueFormat = OfcHelper.GetE2oAxisLableFormatString(collFormats, ref axis);
+            string strValueFormat = OfcHelper.GetE2oAxisLabelFormatString(collFormats, ref axis);
 
             if (!string.IsNullOrEmpty(axis.MinimumScale) || !string.IsNullOrEmpty(axis.MaximumScale) || !string.IsNullOrEmpty(axis.MajorUnit))
             {
@@ -230,7 +230,7 @@ namespace Taltanor.WebChart.OFC.Util
             sb.AppendLine("var objXaxis={};");
             sb.Append("var objLabel={};");
 
-            string strValueFormat = OfcHelper.GetE2oAxisLableFormatString(collFormat, ref axis);
+            string strValueFormat = OfcHelper.GetE2oAxisLabelFormatString(collFormat, ref axis);
             if (!string.IsNullOrEmpty(axis.MinimumScale) || !string.IsNullOrEmpty(axis.MaximumScale) || !string.IsNullOrEmpty(axis.MajorUnit))
             {
                 // Each bound is assigned only when the spreadsheet set it.

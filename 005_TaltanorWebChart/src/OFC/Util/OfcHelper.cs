@@ -207,8 +207,8 @@ namespace Taltanor.WebChart.OFC.Util
 
             Match m = Regex.Match(strFormatString, rexNum);
 
-            int cImgEqual = m.Groups["date"].Captures.Count;
-            if (cImgEqual > 0)
+            int intCaptures = m.Groups["date"].Captures.Count;
+            if (intCaptures > 0)
                 return true;
             return false;
         }
@@ -218,8 +218,8 @@ namespace Taltanor.WebChart.OFC.Util
             string rexNum = @"(?<number>#)";
             Match m = Regex.Match(strValue, rexNum);
 
-            int cImgEqual = m.Groups["number"].Captures.Count;
-            if (cImgEqual > 0)
+            int intCaptures = m.Groups["number"].Captures.Count;
+            if (intCaptures > 0)
                 return true;
             return false;
         }
@@ -254,7 +254,7 @@ namespace Taltanor.WebChart.OFC.Util
         /// </summary>
         /// <param name="collformats"></param>
         /// <returns></returns>
-        public static string GetE2oAxisLableFormatString(TaltanorUtil.formats collformats, ref Axis axis)
+        public static string GetE2oAxisLabelFormatString(TaltanorUtil.formats collformats, ref Axis axis)
         {
             string strReturn = string.Empty;
             // axis.Number is dereferenced without a null check here, so callers must supply it.
@@ -289,8 +289,8 @@ namespace Taltanor.WebChart.OFC.Util
         /// <returns></returns>
         private static string filterRegexKeyword(string strTarget)
         {
-            string Patt = @"\*|\+|\?|\[|\]|\$|\.|\^|\||\(|\)|\<|\>|\\";
-            MatchCollection m = Regex.Matches(strTarget, Patt);
+            string pattern = @"\*|\+|\?|\[|\]|\$|\.|\^|\||\(|\)|\<|\>|\\";
+            MatchCollection m = Regex.Matches(strTarget, pattern);
             int intOffset = 0;
             int index;
             foreach (Match p in m)

@@ -83,7 +83,7 @@ namespace Taltanor.WebChart.OFC.Util
             int.TryParse(strStep, NumberStyles.Integer, CultureInfo.InvariantCulture, out intStep);
             // Example: max 100 and step 20 give 5, so min 0 yields "0","20","40","60","80","100".
             // A step of 0 throws a division by zero.
-            intArraySize = (int)((intMax / intStep));
+            intArraySize = intMax / intStep;
 
             for (int i = intMin; i <= intArraySize; i++)
             {

@@ -14,7 +14,7 @@ namespace ObtaRo
 {
     public static class Main
     {
-        public static string hyperlinbuttonrow = null; 
+        public static string hyperlinkbuttonrow = null; 
         public static List<string> lstimages = new List<string>();
         public static StringBuilder resetfunction = new StringBuilder("function reset_onclick() {");
 
@@ -588,7 +588,7 @@ isPdfPrinting = false;
                 // get current dir and copy
                 DirectoryInfo d = new DirectoryInfo(".");
                 string strfullname = d.FullName;
-                string liststrinputPath = inputpath;
+                string originalinputpath = inputpath;
                 // lstimages is static and only grows. Files already present in the target are
                 // skipped, so repeated names are not copied twice.
                 if (showwelcomedialog)
@@ -607,7 +607,7 @@ isPdfPrinting = false;
                 lstimages.Add("GridKeyNavigator.as");                
                 foreach (string listitem in lstimages)
                 {
-                    inputpath = liststrinputPath;
+                    inputpath = originalinputpath;
                     if (!File.Exists(outputpath + "\\" + foldername + "\\" + listitem))
                     {
                         // These dialog, chart and navigation sources come from the
@@ -673,9 +673,9 @@ isPdfPrinting = false;
                     sb.AppendLine("<mx:Button id=\"btncancel\" label=\"Cancel\" click=\"navigateToURL(new URLRequest('" + TaltanorUtility.HtmlEncode(urls.cancel) + "'),'new')\"/>");
             }
             // Any hyperlink button row is placed after the standard buttons.
-            if (!string.IsNullOrEmpty(hyperlinbuttonrow))
+            if (!string.IsNullOrEmpty(hyperlinkbuttonrow))
             {
-                sb.AppendLine(hyperlinbuttonrow);
+                sb.AppendLine(hyperlinkbuttonrow);
             }
             return sb.ToString();
         }

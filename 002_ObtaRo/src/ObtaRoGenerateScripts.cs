@@ -18,7 +18,7 @@ namespace ObtaRo
         /// GetLibraries runs. It is static, so it is shared across calls.
         /// </summary>
         public static bool isradiodropdownexists; 
-        public static string illegalscriptinsidelocaldes;
+        public static string illegalscriptinsidelocaledefs;
 
         /// <summary>
         /// Any exception in the generation steps is logged as a warning and the whole result
@@ -207,12 +207,12 @@ namespace ObtaRo
                     // assignments.
                     int _firstIndex = sbRemoveDropdownRadioScripts.ToString().IndexOf("}", indexToUpdate);
                     int _lastIndex = sbRemoveDropdownRadioScripts.ToString().LastIndexOf("{", _firstIndex);
-                    string _OriginalT = sbRemoveDropdownRadioScripts.ToString().Substring(_lastIndex + 1, _firstIndex - (_lastIndex + 1));
-                    string _updateT = "linkButtons[id].label = name;linkButtons[id].Href = url;return name;";
+                    string _originalLabelScript = sbRemoveDropdownRadioScripts.ToString().Substring(_lastIndex + 1, _firstIndex - (_lastIndex + 1));
+                    string _updatedLabelScript = "linkButtons[id].label = name;linkButtons[id].Href = url;return name;";
 
                     // Replace acts on the whole library, so any other identical text is rewritten
                     // as well.
-                    _updateHyperlinkScript = sbRemoveDropdownRadioScripts.ToString().Replace(_OriginalT, _updateT);
+                    _updateHyperlinkScript = sbRemoveDropdownRadioScripts.ToString().Replace(_originalLabelScript, _updatedLabelScript);
                 }
 
             }
@@ -252,9 +252,9 @@ namespace ObtaRo
                 // check if any control are placed in hyperlink container
                 foreach (Match m in mcpost)
                 {
-                    string controlNameWiextendedtProperties = m.Groups[0].Value;
+                    string controlNameWithExtendedProperties = m.Groups[0].Value;
                     string onlyControlName = m.Groups[1].Value; ;
-                    sb.Replace(controlNameWiextendedtProperties, onlyControlName + GetControlTextAttribute(onlyControlName));
+                    sb.Replace(controlNameWithExtendedProperties, onlyControlName + GetControlTextAttribute(onlyControlName));
                 }
                 return sb.ToString();
             }
@@ -322,7 +322,7 @@ namespace ObtaRo
 
                 }
                 // Extra script is placed inside init(), just before the closing brace.
-                sbCalcInit.AppendLine(illegalscriptinsidelocaldes);
+                sbCalcInit.AppendLine(illegalscriptinsidelocaledefs);
                 sbCalcInit.AppendLine("}");
 
                 sbCalc.AppendLine(initFunction.ToString() + sbCalcInit.ToString());
@@ -341,15 +341,15 @@ namespace ObtaRo
                     string _chartVariable = _tempCalc.Substring(_startindexOfVariable);
                     for (int i = 0; i < _chartVariable.Trim().Length; i++)
                     {
-                        int _tStart = _chartVariable.IndexOf("var charttmp");
-                        if (_tStart == -1)
+                        int _chartStart = _chartVariable.IndexOf("var charttmp");
+                        if (_chartStart == -1)
                             break;
-                        int _tLast = _chartVariable.IndexOf(");", _tStart);
-                        string partScript = _chartVariable.Substring(_tStart, (_tLast - _tStart + 2)); // 2 is for );
+                        int _chartEnd = _chartVariable.IndexOf(");", _chartStart);
+                        string partScript = _chartVariable.Substring(_chartStart, (_chartEnd - _chartStart + 2)); // 2 is for );
                         lstvariable.Add(partScript);
                         // Drops everything up to the consumed ");" so the next search finds the
                         // following declaration.
-                        _chartVariable = _chartVariable.Remove(0, _chartVariable.IndexOf(");", _tStart) + 2);
+                        _chartVariable = _chartVariable.Remove(0, _chartVariable.IndexOf(");", _chartStart) + 2);
                     }
 
                     foreach (string removeScript in lstvariable)
@@ -394,9 +394,9 @@ namespace ObtaRo
                     MatchCollection mc = doc_formc_anyvariablevalue.Matches(recalc);
                     foreach (Match m in mc)
                     {
-                        string controlNameWiextendedtProperties = m.Groups[0].Value;
+                        string controlNameWithExtendedProperties = m.Groups[0].Value;
                         string onlyControlName = m.Groups[1].Value; ;
-                        sbRecalc.Replace(controlNameWiextendedtProperties, onlyControlName + GetControlTextAttribute(onlyControlName));
+                        sbRecalc.Replace(controlNameWithExtendedProperties, onlyControlName + GetControlTextAttribute(onlyControlName));
                     }
                     //do same for document.formc.controlname  (without .value)
 
@@ -406,18 +406,18 @@ namespace ObtaRo
                     MatchCollection mcwithouthvalue = docformc_name_without_value.Matches(sbRecalc.ToString());
                     foreach (Match m in mcwithouthvalue)
                     {
-                        string controlNameWiextendedtProperties = m.Groups[0].Value;
+                        string controlNameWithExtendedProperties = m.Groups[0].Value;
                         string onlyControlName = m.Groups[1].Value; ;
-                        sbRecalc.Replace(controlNameWiextendedtProperties, onlyControlName);
+                        sbRecalc.Replace(controlNameWithExtendedProperties, onlyControlName);
                     }
                     //do same for document.formc.controlname.checked - radioButton
                     Regex checkboxname_checked = new Regex(@"([a-zA-Z0-9_#@$%*\s+]{2,100}).checked");
                     MatchCollection mccheckboxchecked = checkboxname_checked.Matches(sbRecalc.ToString());
                     foreach (Match m in mccheckboxchecked)
                     {
-                        string controlNameWiextendedtProperties = m.Groups[0].Value;
+                        string controlNameWithExtendedProperties = m.Groups[0].Value;
                         string onlyControlName = m.Groups[1].Value; ;
-                        sbRecalc.Replace(controlNameWiextendedtProperties, onlyControlName + ".selected");
+                        sbRecalc.Replace(controlNameWithExtendedProperties, onlyControlName + ".selected");
                     }
 
                     //do same for document.formc.comboxbox.selectedIndex
@@ -425,9 +425,9 @@ namespace ObtaRo
                     MatchCollection mcdropdownselectedindex = dropdownname_selectedindex.Matches(sbRecalc.ToString());
                     foreach (Match m in mcdropdownselectedindex)
                     {
-                        string controlNameWiextendedtProperties = m.Groups[0].Value;
+                        string controlNameWithExtendedProperties = m.Groups[0].Value;
                         string onlyControlName = m.Groups[1].Value; ;
-                        sbRecalc.Replace(controlNameWiextendedtProperties, onlyControlName + ".selectedIndex>=0 ? " + onlyControlName + ".selectedItem.data : 0);");
+                        sbRecalc.Replace(controlNameWithExtendedProperties, onlyControlName + ".selectedIndex>=0 ? " + onlyControlName + ".selectedItem.data : 0);");
 
                     }
 
@@ -457,16 +457,16 @@ namespace ObtaRo
                     // Keeps the recalc code up to the assignments. Then come the SetData calls,
                     // "}", the chart snippets and a final "};".
                     returnsb.AppendLine(sbRecalc.ToString().Remove(_beginIndex));
-                    string temprStr = string.Empty;
+                    string chartSnippets = string.Empty;
                     if (Main.chartsnippetforreacalc.Count > 0)
                     {
                         foreach (string reChartSnippet in Main.chartsnippetforreacalc)
                         {
-                            temprStr = temprStr + "\n" + reChartSnippet;
+                            chartSnippets = chartSnippets + "\n" + reChartSnippet;
                         }
                     }
 
-                    returnsb.Append(tempsb.ToString() + "}" + temprStr + "};");
+                    returnsb.Append(tempsb.ToString() + "}" + chartSnippets + "};");
                 }
                 catch (Exception ex)
                 {

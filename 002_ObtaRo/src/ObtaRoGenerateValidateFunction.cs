@@ -15,19 +15,19 @@ namespace ObtaRo
         public static string GetValidateFunction(requiredfield rqd, bool iscaptcharequired,bool issubmitbuttonexists,int worksheetCount)
         {
             StringBuilder sbValidateFunction = new StringBuilder("private function validateAll():void{");
-            int _x = 0;
+            int errobjindex = 0;
             foreach (var validatorCtrl in Main.lstValidatingCtrl)
             {
-                sbValidateFunction.AppendLine("var errobj" + _x + "=" + validatorCtrl.CtrlName + ".validate();");
-                _x++;
+                sbValidateFunction.AppendLine("var errobj" + errobjindex + "=" + validatorCtrl.CtrlName + ".validate();");
+                errobjindex++;
             }
 
             sbValidateFunction.AppendLine("var msg=\"" + rqd.alertmessage.Replace("\"", "\\\"") + "\";");
-            _x = 0;
+            errobjindex = 0;
             // Assumes at least one validating control; with none, index 0 does not exist and this
             // throws.
-            sbValidateFunction.AppendLine("if(errobj" + _x + ".type.toString()==\"invalid\"){");
-            _x++;
+            sbValidateFunction.AppendLine("if(errobj" + errobjindex + ".type.toString()==\"invalid\"){");
+            errobjindex++;
             if (worksheetCount > 1)
                 sbValidateFunction.AppendLine("flexid.selectedIndex=" + Main.validatorcontrolidsheetid[0].Value + ";");
             sbValidateFunction.AppendLine((CheckControlForFocus(Main.validatorcontrolidsheetid[0].Key)) ? Main.validatorcontrolidsheetid[0].Key + ".setFocus();" : string.Empty);
@@ -38,13 +38,13 @@ namespace ObtaRo
             Main.validatorcontrolidsheetid.RemoveAt(0);
             foreach (KeyValuePair<string, string> kvpvalidate in Main.validatorcontrolidsheetid)
             {
-                sbValidateFunction.AppendLine("else if(errobj" + _x + ".type.toString()==\"invalid\"){");
+                sbValidateFunction.AppendLine("else if(errobj" + errobjindex + ".type.toString()==\"invalid\"){");
                 if (worksheetCount > 1)
                     sbValidateFunction.AppendLine("flexid.selectedIndex=" + kvpvalidate.Value + ";");
                 sbValidateFunction.AppendLine((CheckControlForFocus(kvpvalidate.Key)) ? kvpvalidate.Key + ".setFocus();" : string.Empty);
 
                 sbValidateFunction.AppendLine("Alert.show(msg);}");
-                _x++;
+                errobjindex++;
             }
             sbValidateFunction.AppendLine("else {");
             // When everything is valid, the captcha takes priority over direct submission.

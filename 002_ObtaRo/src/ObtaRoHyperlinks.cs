@@ -42,15 +42,15 @@ namespace ObtaRo
                 }
                 else if (!string.IsNullOrEmpty(cl.asbutton.placement) && cl.asbutton.placement.ToLower() == "buttonrow")
                 {                   
-                    // A buttonrow link goes into Main.hyperlinbuttonrow, overwriting any earlier
+                    // A buttonrow link goes into Main.hyperlinkbuttonrow, overwriting any earlier
                     // one, and this method returns an empty string.
                     if (!string.IsNullOrEmpty(cl.inputhtml.id))
                     {
-                        Main.hyperlinbuttonrow = "<mx:Button id=\"" + cl.inputhtml.id + "\" label=\"\" click=\"navigateToURL(new URLRequest(co." + cl.inputhtml.id + "),'new')\" toolTip=\"\"" + tabIndex + " />";
+                        Main.hyperlinkbuttonrow = "<mx:Button id=\"" + cl.inputhtml.id + "\" label=\"\" click=\"navigateToURL(new URLRequest(co." + cl.inputhtml.id + "),'new')\" toolTip=\"\"" + tabIndex + " />";
                         Main.HyperLinksControlIDs.Add(cl.inputhtml.id);
                     }
                     else
-                        Main.hyperlinbuttonrow = "<mx:Button label=\"\" click=\"navigateToURL(new URLRequest(co." + cl.inputhtml.id + "),'new')\" toolTip=\"\"" + tabIndex + " />";
+                        Main.hyperlinkbuttonrow = "<mx:Button label=\"\" click=\"navigateToURL(new URLRequest(co." + cl.inputhtml.id + "),'new')\" toolTip=\"\"" + tabIndex + " />";
                 }
             }
             else
@@ -105,11 +105,11 @@ namespace ObtaRo
                 {                    
                     if (!string.IsNullOrEmpty(cl.inputhtml.id))
                     {
-                        Main.hyperlinbuttonrow = "<mx:Button id=\"" + cl.inputhtml.id + "\" label=\"" + label + "\" click=\"navigateToURL(new URLRequest('" + href + "'),'new')\" toolTip=\"\"" + tabIndex + " />";
+                        Main.hyperlinkbuttonrow = "<mx:Button id=\"" + cl.inputhtml.id + "\" label=\"" + label + "\" click=\"navigateToURL(new URLRequest('" + href + "'),'new')\" toolTip=\"\"" + tabIndex + " />";
                         Main.HyperLinksControlIDs.Add(cl.inputhtml.id);
                     }
                     else
-                        Main.hyperlinbuttonrow = "<mx:Button label=\"" + label + "\" click=\"navigateToURL(new URLRequest('" + href + "'),'new')\" toolTip=\"\"" + tabIndex + " />";
+                        Main.hyperlinkbuttonrow = "<mx:Button label=\"" + label + "\" click=\"navigateToURL(new URLRequest('" + href + "'),'new')\" toolTip=\"\"" + tabIndex + " />";
                 }
             }
             else

@@ -13,18 +13,18 @@ namespace ObtaRo
         public static string GetSlider(cell cl)
         {
             int tickvalues = 0;
-            StringBuilder sLider = new StringBuilder();
+            StringBuilder sbSlider = new StringBuilder();
             if (cl.slider.direction.ToLower() == "vertical")
             {
-                sLider.AppendLine("<mx:VSlider");
+                sbSlider.AppendLine("<mx:VSlider");
             }
             else
             {
-                sLider.AppendLine("<mx:HSlider");
+                sbSlider.AppendLine("<mx:HSlider");
             }
-            sLider.AppendLine("id=\"" + cl.inputhtml.id + "\"");
-            sLider.AppendLine("minimum=\"" + cl.slider.min + "\"");
-            sLider.AppendLine("maximum=\"" + cl.slider.max + "\"");
+            sbSlider.AppendLine("id=\"" + cl.inputhtml.id + "\"");
+            sbSlider.AppendLine("minimum=\"" + cl.slider.min + "\"");
+            sbSlider.AppendLine("maximum=\"" + cl.slider.max + "\"");
             int steps = (cl.slider.max) - (cl.slider.min);
 
             // When no tick spacing is set, ticks fall at a fifth of the range; min 0 and max 100
@@ -32,11 +32,11 @@ namespace ObtaRo
             tickvalues = steps / 5;
             if (cl.slider.direction.ToLower() == "vertical")
             {
-                sLider.AppendLine("height=\"100%\"");
+                sbSlider.AppendLine("height=\"100%\"");
             }
             else
             {
-                sLider.AppendLine("width=\"100%\"");
+                sbSlider.AppendLine("width=\"100%\"");
             }
 
             int snapinterval = 1;
@@ -47,9 +47,9 @@ namespace ObtaRo
             {
                 ticksinterval = 1;
             }
-            sLider.AppendLine("snapInterval=\"" + snapinterval + "\"");
-            sLider.AppendLine("thumbCount=\"1\"");
-            sLider.AppendLine("change=\"recalc_onclick('')\"");
+            sbSlider.AppendLine("snapInterval=\"" + snapinterval + "\"");
+            sbSlider.AppendLine("thumbCount=\"1\"");
+            sbSlider.AppendLine("change=\"recalc_onclick('')\"");
             StringBuilder tickValues = new StringBuilder();
 
             for (int i = cl.slider.min; i <= cl.slider.max; i = i + ticksinterval)
@@ -69,15 +69,15 @@ namespace ObtaRo
             {
                 tickValues.Append("," + cl.slider.max);
             }
-            sLider.AppendLine("tickValues=\"[" + tickValues + "]\"");
+            sbSlider.AppendLine("tickValues=\"[" + tickValues + "]\"");
             // The starting value is passed through SliderHelper.FilterValue with the slider
             // bounds.
-            sLider.AppendLine("value=\"" + SliderHelper.FilterValue(cl.inputhtml.value, cl.slider.max, cl.slider.min) + "\"");
-            sLider.AppendLine("liveDragging=\"true\"");
-            sLider.AppendLine("allowTrackClick=\"true\"");
-            sLider.AppendLine("/>");
+            sbSlider.AppendLine("value=\"" + SliderHelper.FilterValue(cl.inputhtml.value, cl.slider.max, cl.slider.min) + "\"");
+            sbSlider.AppendLine("liveDragging=\"true\"");
+            sbSlider.AppendLine("allowTrackClick=\"true\"");
+            sbSlider.AppendLine("/>");
             Main.sliderid.Add(cl.inputhtml.id);
-            return sLider.ToString();
+            return sbSlider.ToString();
         }
 
     }

@@ -74,8 +74,8 @@ namespace ObtaRo
                         Main.chartsnippetforreacalc.Add(strVariableJsonData + " = JSON.serialize(" + strCode + ")");
 
                         // Chart height and width.
-                        string strChartHegithWidth = webChart.width + "-" + webChart.height;
-                        Main.chartheightwidth[strChartCellAddress] = strChartHegithWidth;
+                        string strChartWidthHeight = webChart.width + "-" + webChart.height;
+                        Main.chartheightwidth[strChartCellAddress] = strChartWidthHeight;
 
                         // Unsupported charts have already logged their message above, so this only
                         // logs a note for charts that are supported.

@@ -61,8 +61,7 @@ namespace ObtaRo
 			{
 				// Each sheet's array is declared only on its first occurrence, so later controls
 				// on that sheet push into the existing array.
-				bool ob = sheets.Contains(item.Sheet);
-				if (!ob)
+				if (!sheets.Contains(item.Sheet))
 				{
 					sheets.Add(item.Sheet);
 					sb.AppendFormat("var arr{0}:Array  = new Array();\n", item.Sheet);

@@ -114,13 +114,13 @@ namespace ObtaRo
 
                         foreach (cell ce in rw.cellCollection)
                         {
-                            string colpans = string.Empty;
+                            string colspans = string.Empty;
                             string rowspans = string.Empty;
                             string ttipmsgfortext = string.Empty;
                             int extractedrowspan;
                             if (!string.IsNullOrEmpty(ce.colspan.ToString()) && ce.colspan > 1)
                             {
-                                colpans = " colSpan=\"" + ce.colspan + "\"";
+                                colspans = " colSpan=\"" + ce.colspan + "\"";
                             }
                             if (!string.IsNullOrEmpty(ce.rowspan.ToString()) && ce.rowspan > 1)
                             {
@@ -219,11 +219,11 @@ namespace ObtaRo
                                 //We need to identify the chart column span in cases where we dont have xml or to make sure insufficient column span has not been mentioned in xml
                                 if (!string.IsNullOrEmpty(ce.colspan.ToString()) && ce.colspan > 1)
                                 {
-                                    colpans = " colSpan=\"" + ce.colspan + "\"";
+                                    colspans = " colSpan=\"" + ce.colspan + "\"";
                                 }
                                 else if (colSpanValue > 0)
                                 {
-                                    colpans = " colSpan=\"" + colSpanValue + "\"";
+                                    colspans = " colSpan=\"" + colSpanValue + "\"";
                                 }
 
                                 extractedrowspan = ValidateRowspan(Convert.ToInt16(dynspan, CultureInfo.InvariantCulture), ws.rowCollection.IndexOf(rw), ws.rowCollection);
@@ -291,13 +291,13 @@ namespace ObtaRo
 
                             //ScenarioID :13688 L
                             //Description:In the Mobile app, when an input control is added with label, we are unable to see the label when the control overflows the cell width.
-                            string mobilecelementAlign = "\" verticalAlign=\"top\"";
+                            string verticalAlign = "\" verticalAlign=\"top\"";
                             if (!String.IsNullOrEmpty(ce.inputhtml.type) && ce.inputhtml.type.ToLower() == "checkbox")
-                                mobilecelementAlign = "\" verticalAlign=\"middle\"";
+                                verticalAlign = "\" verticalAlign=\"middle\"";
                             //ScenarioID :13688 R
 
 
-                            sb.AppendLine("<taltanor:TaltanorGridItem " + colpans + cellWidth + rowspans + ttipmsgfortext + "  styleName=\"" + TaltanorUtility.HtmlEncode(ce.@class) + mobilecelementAlign + ">");
+                            sb.AppendLine("<taltanor:TaltanorGridItem " + colspans + cellWidth + rowspans + ttipmsgfortext + "  styleName=\"" + TaltanorUtility.HtmlEncode(ce.@class) + verticalAlign + ">");
 
                             string colspan_string = (ce.colspan > 0 ? " colspan='" + ce.colspan + "'" : string.Empty);
                             string rowspan_string = (ce.rowspan > 0 ? " rowspan='" + ce.rowspan + "'" : string.Empty);
@@ -480,28 +480,28 @@ namespace ObtaRo
                     case "wizard":
                         outFormat = "</mx:ArrayCollection>";
 
-                        StringBuilder buttmsg = new StringBuilder();
+                        StringBuilder buttonhandlers = new StringBuilder();
                         if (!string.IsNullOrEmpty(wb.texts.submit))
                         {
-                            buttmsg.Append("onFinish=\"{wrapperSubmit}\"");
+                            buttonhandlers.Append("onFinish=\"{wrapperSubmit}\"");
                         }
                         if (!string.IsNullOrEmpty(wb.texts.print))
                         {
-                            if (buttmsg.Length > 0)
+                            if (buttonhandlers.Length > 0)
                             {
-                                buttmsg.Append(" ");
+                                buttonhandlers.Append(" ");
                             }
-                            buttmsg.Append("onPrint=\"{wrapperPrint}\"");
+                            buttonhandlers.Append("onPrint=\"{wrapperPrint}\"");
                         }
 
                         if (Main.lstValidatingCtrl.Count > 0)
                         {
-                            outFormat = outFormat + "<x:Wizards id=\"flexid\" width=\"100%\" height=\"100%\" dataProvider=\"{wizardData}\" onReset=\"{wrapperReset}\" " + buttmsg + " onUpdate=\"{wrapperReCalc}\" bgColor=\"0xeaeae8\" creationPolicy=\"all\" onValidate=\"{validateForm}\">";
+                            outFormat = outFormat + "<x:Wizards id=\"flexid\" width=\"100%\" height=\"100%\" dataProvider=\"{wizardData}\" onReset=\"{wrapperReset}\" " + buttonhandlers + " onUpdate=\"{wrapperReCalc}\" bgColor=\"0xeaeae8\" creationPolicy=\"all\" onValidate=\"{validateForm}\">";
                             outFormat = outFormat + WizardHelper.GetLabelString(ref wb) + "</x:Wizards>";
                         }
                         else
                         {
-                            outFormat = outFormat + "<x:Wizards id=\"flexid\" width=\"100%\" height=\"100%\" dataProvider=\"{wizardData}\" onReset=\"{wrapperReset}\" " + buttmsg + " onUpdate=\"{wrapperReCalc}\" bgColor=\"0xeaeae8\" creationPolicy=\"all\">";
+                            outFormat = outFormat + "<x:Wizards id=\"flexid\" width=\"100%\" height=\"100%\" dataProvider=\"{wizardData}\" onReset=\"{wrapperReset}\" " + buttonhandlers + " onUpdate=\"{wrapperReCalc}\" bgColor=\"0xeaeae8\" creationPolicy=\"all\">";
                             outFormat = outFormat + WizardHelper.GetLabelString(ref wb) + "</x:Wizards>";
                         }
 
@@ -555,9 +555,9 @@ namespace ObtaRo
                 return givencolspan;//Reassign the same value so that it will not be validated to 0
             else
             {
-                int possiblalcolspan = Main.totalcolsinworksheet - currentcellindex - calculatedcolspan;//At the end of the above iteration, it will point to contiguous empty cells
-                if (possiblalcolspan > 1)//Cell is not empty at the begining as well
-                    return possiblalcolspan;
+                int possiblecolspan = Main.totalcolsinworksheet - currentcellindex - calculatedcolspan;//At the end of the above iteration, it will point to contiguous empty cells
+                if (possiblecolspan > 1)//Cell is not empty at the begining as well
+                    return possiblecolspan;
                 else
                     return 0;
             }
@@ -665,7 +665,7 @@ namespace ObtaRo
 
         public static string GetChart(string sheetname, int colstart, int rowstart)
         {
-            StringBuilder SB = new StringBuilder();
+            StringBuilder sb = new StringBuilder();
             try
             {
                 foreach (WebChart.TaltanorV2WebChart x in TaltanorV2WebCharts.TaltanorV2WebChartCollection)
@@ -673,11 +673,11 @@ namespace ObtaRo
                     if (x.sheetName.ToLower() == sheetname && x.tlcol == colstart && x.tlrow == rowstart)
                     {
                         string Scriptcharttype = x.type.ToLower();
-                        SB.AppendLine(x.Value);
+                        sb.AppendLine(x.Value);
                         break;
                     }
                 }
-                return SB.ToString();
+                return sb.ToString();
             }
             catch (Exception ex)
             {

@@ -16,7 +16,7 @@ namespace XmlHtml
         public static List<string> requiredControls = new List<string>();
         public static List<string> hyperlinkButtons = new List<string>();
         public static List<List<string>> hyperlinkWizardButtons = new List<List<string>>();
-        public static List<string> hyperlinStatickButtons = new List<string>();
+        public static List<string> hyperlinkStaticButtons = new List<string>();
         public static List<string> imageList = new List<string>();
         public static List<string> ratingList = new List<string>();
         public static List<string> flashObjects = new List<string>();
@@ -169,8 +169,8 @@ namespace XmlHtml
             // This returns the index of the first argument equal to value, ignoring case, or -1 if
             // there is none.
             int v = -1;
-            int atc = args.Length;
-            for (int i = 0; i < atc; i++)
+            int argCount = args.Length;
+            for (int i = 0; i < argCount; i++)
             {
                 if (args[i].ToUpper() == value.ToUpper())
                 {
@@ -901,8 +901,8 @@ namespace XmlHtml
                     // The image-size check runs again so xl_templateimages tells the server
                     // whether the template carries images.
                     imageList.Add("powered-by-spreadsheetconverter.png");
-                    bool isImagesAdded1 = TaltanorUtility.CheckImageSizes(wb.max_total_image_sizes, Path.GetDirectoryName(xmlFileName));
-                    if (isImagesAdded1)
+                    bool isImageSizeAllowed = TaltanorUtility.CheckImageSizes(wb.max_total_image_sizes, Path.GetDirectoryName(xmlFileName));
+                    if (isImageSizeAllowed)
                     {
                         //send image_added flag
                         sbHTML.AppendLine("<input type=hidden id=\"xl_templateimages\" name=\"xl_templateimages\" value=\"1\">");
@@ -963,10 +963,10 @@ namespace XmlHtml
                             {
                                 int index = newval.IndexOf("var charttmp");
                                 if (index == -1) break;
-                                int thiriIndex = newval.IndexOf(");", index);
+                                int closeIndex = newval.IndexOf(");", index);
                                 // The + 2 keeps the closing ");" in each chart declaration that is
                                 // cut out. The loop ends once no "var charttmp" is left.
-                                string matches = newval.Substring(index, (thiriIndex - index) + 2);
+                                string matches = newval.Substring(index, (closeIndex - index) + 2);
                                 matchVal.Add(matches);
                                 newval = newval.Remove(0, newval.IndexOf(");", index) + 2);
                             }
@@ -977,20 +977,20 @@ namespace XmlHtml
                             }
                         }
                     }
-                    string calculationFuncitons = string.Format(@"<script language='javascript' type='text/javascript'>{0}</script>", chartexists ? function.Insert(function.LastIndexOf("}"), "") : function);//wb.calc.Value);
+                    string calculationFunctions = string.Format(@"<script language='javascript' type='text/javascript'>{0}</script>", chartexists ? function.Insert(function.LastIndexOf("}"), "") : function);//wb.calc.Value);
                     // write the calc function...
-                    calculationFuncitons = MatchPattern.ReplaceCalcRecalcForSpan(calculationFuncitons, "calc");
+                    calculationFunctions = MatchPattern.ReplaceCalcRecalcForSpan(calculationFunctions, "calc");
                     // Server pages without charts get no calc script in the page, since the
                     // calculation runs on the server. With charts, calc is renamed initializechart
                     // so populate can call it.
                     if (outputapplication != "aspnet")
                     {
-                        sbHTML.AppendLine(jscompress.Compress(calculationFuncitons));
+                        sbHTML.AppendLine(jscompress.Compress(calculationFunctions));
                     }
                     else if (outputapplication == "aspnet" && chartexists)
                     {
-                        calculationFuncitons = calculationFuncitons.Replace("function calc", "function initializechart");
-                        sbHTML.AppendLine(jscompress.Compress(calculationFuncitons));
+                        calculationFunctions = calculationFunctions.Replace("function calc", "function initializechart");
+                        sbHTML.AppendLine(jscompress.Compress(calculationFunctions));
                     }
 
                     #region writeLocalFunctions
@@ -1015,19 +1015,19 @@ namespace XmlHtml
                     {
                         if (outputapplication == "aspnet")
                         {
-                            StringBuilder sbOnclickHt = new StringBuilder();
+                            StringBuilder sbRecalcScript = new StringBuilder();
                             StringBuilder sbPopulateFuncDef = new StringBuilder();
-                            sbOnclickHt.AppendLine(string.Format(@"<script language='javascript' type='text/javascript'>{0}</script>", wb.recalc.Value));
+                            sbRecalcScript.AppendLine(string.Format(@"<script language='javascript' type='text/javascript'>{0}</script>", wb.recalc.Value));
 
                             // This splits the recalc script at the first "calc(co);". The part
                             // before it is closed with "calc(co);};};", and the part after it
                             // becomes the body of populate(co). The added 9 is the length of
                             // "calc(co);". The script must contain that text, or Substring gets a
                             // negative length and throws.
-                            sbPopulateFuncDef.AppendLine(sbOnclickHt.ToString().Substring(0, sbOnclickHt.ToString().IndexOf("calc(co);")));
+                            sbPopulateFuncDef.AppendLine(sbRecalcScript.ToString().Substring(0, sbRecalcScript.ToString().IndexOf("calc(co);")));
                             sbPopulateFuncDef.AppendLine("calc(co);};};");
                             sbPopulateFuncDef.AppendLine("function populate(co) {");
-                            sbPopulateFuncDef.AppendLine(sbOnclickHt.ToString().Substring(sbOnclickHt.ToString().IndexOf("calc(co);") + 9));
+                            sbPopulateFuncDef.AppendLine(sbRecalcScript.ToString().Substring(sbRecalcScript.ToString().IndexOf("calc(co);") + 9));
 
                             string chartSrc = chartexists ? @"initializechart(co);chart(""all"");" : string.Empty;
 
@@ -1088,7 +1088,7 @@ namespace XmlHtml
                     StringBuilder sbL = new StringBuilder();
                     foreach (TaltanorUtil.library library in wb.libraryCollection)
                     {
-                        string v1 = string.Empty;
+                        string chartLibrary = string.Empty;
 
                         try
                         {
@@ -1098,7 +1098,7 @@ namespace XmlHtml
                                 int index = library.Value.IndexOf("function chart_");
                                 if (index == -1)
                                 {
-                                    v1 = library.Value;
+                                    chartLibrary = library.Value;
                                 }
                                 else
                                 {
@@ -1106,38 +1106,38 @@ namespace XmlHtml
                                     // If sscgetter is absent or comes earlier, the count is
                                     // negative and Remove throws. The catch below then falls back
                                     // to the whole library text.
-                                    v1 = library.Value.Remove(index, library.Value.IndexOf("function sscgetter") - index);
+                                    chartLibrary = library.Value.Remove(index, library.Value.IndexOf("function sscgetter") - index);
                                 }
                             }
                         }
                         catch (Exception ex)
                         {
-                            v1 = library.Value;
+                            chartLibrary = library.Value;
                             ExceptionLogger.UnexpectedException(ex);
                         }
-                        string libraryData = string.Format(@"<script language='javascript' type='text/javascript'>{0}</script>", chartexists ? v1 : library.Value);
+                        string libraryData = string.Format(@"<script language='javascript' type='text/javascript'>{0}</script>", chartexists ? chartLibrary : library.Value);
                         sbHTML.AppendLine(jscompress.Compress(libraryData));
-                        StringBuilder sbTest = new StringBuilder(chartexists ? v1 : library.Value);
+                        StringBuilder sbLibrary = new StringBuilder(chartexists ? chartLibrary : library.Value);
                         // When span hyperlinks exist and the library has hyperlink2, the rewritten
                         // copy is passed to the server page.
-                        string content = sbTest.ToString();
+                        string content = sbLibrary.ToString();
 
 
                         //Changes for new asp.net code to be compatible client hyperlink .
                         if (spanIdList.Count >= 1)
                         {
-                            int index = sbTest.ToString().IndexOf("function hyperlink2(id,url,name){");
+                            int index = sbLibrary.ToString().IndexOf("function hyperlink2(id,url,name){");
                             if (index != -1)
                             {
-                                int thiriIndex = sbTest.ToString().IndexOf("}", index);
-                                int newThiri = sbTest.ToString().LastIndexOf("{", thiriIndex);
+                                int closeIndex = sbLibrary.ToString().IndexOf("}", index);
+                                int openIndex = sbLibrary.ToString().LastIndexOf("{", closeIndex);
 
                                 // This takes the body of hyperlink2 between its last "{" and first
                                 // "}" and replaces it with "return url;". Replace works on every
                                 // occurrence of that body text in the library, not only the one
                                 // inside hyperlink2.
-                                string matches = sbTest.ToString().Substring((newThiri) + 1, (thiriIndex - (newThiri + 1)));
-                                content = (sbTest.ToString().Replace(matches, "return url;"));
+                                string matches = sbLibrary.ToString().Substring((openIndex) + 1, (closeIndex - (openIndex + 1)));
+                                content = (sbLibrary.ToString().Replace(matches, "return url;"));
                             }
                         }
 
@@ -1321,12 +1321,12 @@ namespace XmlHtml
                                 // next "data". If no "data" follows, the cut runs to three
                                 // characters before the end.
                                 int trace = changedRecalcVariable.LastIndexOf("var", indexNo);
-                                int indeeex = changedRecalcVariable.IndexOf("data", trace);
-                                int length = indeeex - trace;
-                                if (indeeex == -1)
+                                int dataIndex = changedRecalcVariable.IndexOf("data", trace);
+                                int length = dataIndex - trace;
+                                if (dataIndex == -1)
                                 {
-                                    indeeex = changedRecalcVariable.Length;
-                                    length = indeeex - trace - 3;
+                                    dataIndex = changedRecalcVariable.Length;
+                                    length = dataIndex - trace - 3;
                                 }
                                 newreplacerecalc = changedRecalcVariable.Remove(trace, length);
                             }

@@ -80,18 +80,18 @@ namespace XmlHtml
                 //get current cell id
                 if (rr < ws.rowCollection.Count)
                 {
-                    int num1 = GetCellIndex(ws, rr, cc);
-                    if (num1 != -1)
+                    int downIndex = GetCellIndex(ws, rr, cc);
+                    if (downIndex != -1)
                     {
-                        if (rr < ws.rowCollection.Count && ws.rowCollection[rr].cellCollection[num1].inputhtml.@readonly == null)
+                        if (rr < ws.rowCollection.Count && ws.rowCollection[rr].cellCollection[downIndex].inputhtml.@readonly == null)
                         {
-                            currentkey = ws.rowCollection[rr].cellCollection[num1].inputhtml.id;
+                            currentkey = ws.rowCollection[rr].cellCollection[downIndex].inputhtml.id;
                         }
                         if (string.IsNullOrEmpty(currentkey) && rr < ws.rowCollection.Count)
                         {
-                            if (ws.rowCollection[rr].cellCollection[num1].textareahtml.@readonly == null)
+                            if (ws.rowCollection[rr].cellCollection[downIndex].textareahtml.@readonly == null)
                             {
-                                currentkey = ws.rowCollection[rr].cellCollection[num1].textareahtml.id;
+                                currentkey = ws.rowCollection[rr].cellCollection[downIndex].textareahtml.id;
                             }
                         }
                     }
@@ -105,21 +105,21 @@ namespace XmlHtml
                 {
                     if (rr - 2 >= 0)
                     {
-                        int num2 = GetCellIndex(ws, rr - 2, cc);
+                        int upIndex = GetCellIndex(ws, rr - 2, cc);
 
                         // GetCellIndex returns -1, never -2. A missing cell therefore throws an
                         // index error, and the surrounding empty catch leaves prevkey empty.
-                        if (num2 != -2)
+                        if (upIndex != -2)
                         {
-                            if (ws.rowCollection.Count >= rr - 2 && ws.rowCollection[rr - 2].cellCollection.Count > 1 && ws.rowCollection[rr - 2].cellCollection[num2].inputhtml.@readonly == null)
+                            if (ws.rowCollection.Count >= rr - 2 && ws.rowCollection[rr - 2].cellCollection.Count > 1 && ws.rowCollection[rr - 2].cellCollection[upIndex].inputhtml.@readonly == null)
                             {
-                                prevkey = ws.rowCollection[rr - 2].cellCollection[num2].inputhtml.id;
+                                prevkey = ws.rowCollection[rr - 2].cellCollection[upIndex].inputhtml.id;
 
                                 if (string.IsNullOrEmpty(prevkey))
                                 {
-                                    if (rr - 2 >= 0 && ws.rowCollection[rr - 2].cellCollection[num2].textareahtml.@readonly == null)
+                                    if (rr - 2 >= 0 && ws.rowCollection[rr - 2].cellCollection[upIndex].textareahtml.@readonly == null)
                                     {
-                                        prevkey = ws.rowCollection[rr - 2].cellCollection[num2].textareahtml.id;
+                                        prevkey = ws.rowCollection[rr - 2].cellCollection[upIndex].textareahtml.id;
                                     }
                                 }
                             }

@@ -50,7 +50,7 @@ namespace XmlHtml
                                 }
                                 else
                                 {
-                                    Program.hyperlinStatickButtons.Add("<input type=\"button\" value=\"" + theCell.html + "\" class=\"buttonsLink\" onclick=\"javascript:window.location='" + theCell.a.href + "';\" />");
+                                    Program.hyperlinkStaticButtons.Add("<input type=\"button\" value=\"" + theCell.html + "\" class=\"buttonsLink\" onclick=\"javascript:window.location='" + theCell.a.href + "';\" />");
                                 }
                             }
                         }

@@ -31,7 +31,7 @@ namespace XmlHtml
                 string strTD = string.Empty;
                 if (!(string.IsNullOrEmpty(tablecell.inputhtml.type)))
                 {
-                    string readonly1 = string.Empty;
+                    string readonlyattr = string.Empty;
                     if (!(string.IsNullOrEmpty(tablecell.inputhtml.@readonly)))
                     {
                         string span = "<span id='" + tablecell.inputhtml.id + "' style=\"background-color:White; width:100%;display:block;\"></span>";
@@ -46,7 +46,7 @@ namespace XmlHtml
                             return span;
                         }
 
-                        readonly1 = " readonly='" + tablecell.inputhtml.@readonly + "'";
+                        readonlyattr = " readonly='" + tablecell.inputhtml.@readonly + "'";
                     }
 
                     string onblur = string.Empty;
@@ -213,7 +213,7 @@ namespace XmlHtml
                             else
                             {
                                 string strInput = "<input{0}{1}{2}{3}{4}{5}{6}{7}{8}{9}{10}{11}{12}{14} />{13}";
-                                strTD = string.Format(strInput, readonly1, onblur, onclick, htmlvalue, htmlctrl, tabindex, style, name, id, _checked, _class, _checked, accessKey, scriptsvalidation, tempType);
+                                strTD = string.Format(strInput, readonlyattr, onblur, onclick, htmlvalue, htmlctrl, tabindex, style, name, id, _checked, _class, _checked, accessKey, scriptsvalidation, tempType);
                             }
                         }
 
@@ -228,8 +228,8 @@ namespace XmlHtml
                             if (strhref == "'#'")
                                 strhref = "this.value";
 
-                            string strInput1 = "<input{0}{1}{2} type=\"button\" onclick=\"javascript:window.location=" + strhref + "\"" + buttonRowCss + "{3}{4}{5}/>{6}";
-                            strTD = string.Format(strInput1, onblur, onclick, htmlvalue, name, id, scriptsvalidation, targetattrib);
+                            string strButtonInput = "<input{0}{1}{2} type=\"button\" onclick=\"javascript:window.location=" + strhref + "\"" + buttonRowCss + "{3}{4}{5}/>{6}";
+                            strTD = string.Format(strButtonInput, onblur, onclick, htmlvalue, name, id, scriptsvalidation, targetattrib);
 
                             // Buttons of a button row are collected separately instead of being rendered in the cell.
                             if (!(string.IsNullOrEmpty(tablecell.asbutton.placement)) && tablecell.asbutton.placement.ToLower() == "buttonrow")
@@ -240,7 +240,7 @@ namespace XmlHtml
                         }
                         else
                         {
-                            string strInput = anchorvalue + "<input" + readonly1 + onblur + onclick + htmlvalue + htmlctrl + tabindex + style + name + id + _class + accessKey + tempType + _checked + " />" + scriptsvalidation;
+                            string strInput = anchorvalue + "<input" + readonlyattr + onblur + onclick + htmlvalue + htmlctrl + tabindex + style + name + id + _class + accessKey + tempType + _checked + " />" + scriptsvalidation;
                             strTD = strInput;
                         }
                     }

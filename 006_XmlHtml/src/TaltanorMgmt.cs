@@ -326,14 +326,14 @@ namespace XmlHtml
                             try
                             {
                                 bool ischarted = false;
-                                string chartcocumentbody = string.Empty;
+                                string chartdocumentbody = string.Empty;
                                 foreach (TaltanorChartCoordinatesGrid chartcoordinate in chartcoordinates)
                                 {
                                     if (tablecell.cc == chartcoordinate.colStart && tablecell.rr == chartcoordinate.rowStart)
                                     {
                                         if (!arrAddedCharts.Contains("worksheet=" + wsindex + ";col=" + chartcoordinate.colStart + ";row=" + chartcoordinate.rowStart))
                                         {
-                                            chartcocumentbody = GalvoTia.GetChart(sheetname.ToLower(), chartcoordinate.colStart, chartcoordinate.rowStart);
+                                            chartdocumentbody = GalvoTia.GetChart(sheetname.ToLower(), chartcoordinate.colStart, chartcoordinate.rowStart);
                                             arrAddedCharts.Add("worksheet=" + wsindex + ";col=" + chartcoordinate.colStart + ";row=" + chartcoordinate.rowStart);
                                             ischarted = true;
                                             break;
@@ -347,7 +347,7 @@ namespace XmlHtml
                                         {
                                             if (!arrAddedCharts.Contains("worksheet=" + wsindex + ";col=" + chartcoordinate.colStart + ";row=" + chartcoordinate.rowStart))
                                             {
-                                                chartcocumentbody = GalvoTia.GetChart(sheetname.ToLower(), chartcoordinate.colStart, chartcoordinate.rowStart);
+                                                chartdocumentbody = GalvoTia.GetChart(sheetname.ToLower(), chartcoordinate.colStart, chartcoordinate.rowStart);
                                                 arrAddedCharts.Add("worksheet=" + wsindex + ";col=" + chartcoordinate.colStart + ";row=" + chartcoordinate.rowStart);
                                                 ischarted = true;
                                                 break;
@@ -365,7 +365,7 @@ namespace XmlHtml
                                 sb.AppendLine(GetTableData(tablecell, ischarted, matchRowHeight, iscalendarbutton, bgStyle));
                                 if (ischarted)
                                 {
-                                    sb.AppendLine(chartcocumentbody);
+                                    sb.AppendLine(chartdocumentbody);
                                 }
                                 string anchorelement = GetAnchorData(tablecell);
                                 string inputelement = TaltanorInputelement.GetInputElement(tablecell, anchorelement, wc[wsindex], (wsindex + 1), outputstyle, wbtable, ischarted);
@@ -599,7 +599,7 @@ namespace XmlHtml
                         string strbg = string.Empty;
                         string strfirstcol = string.Empty;
                         string strsecondcol = string.Empty;
-                        if ((!string.IsNullOrEmpty(wbtable.urls.cancel)) && (Program.hyperlinkWizardButtons.Count == 1) && (Program.hyperlinStatickButtons.Count == 0))
+                        if ((!string.IsNullOrEmpty(wbtable.urls.cancel)) && (Program.hyperlinkWizardButtons.Count == 1) && (Program.hyperlinkStaticButtons.Count == 0))
                         {
                             strwidth = "820px";
                             strcwidth = "800px";
@@ -607,7 +607,7 @@ namespace XmlHtml
                             strfirstcol = "width:80px";
                             strsecondcol = "width:120px";
                         }
-                        else if ((!string.IsNullOrEmpty(wbtable.urls.cancel)) && (Program.hyperlinkWizardButtons.Count > 1) || Program.hyperlinStatickButtons.Count >= 1)
+                        else if ((!string.IsNullOrEmpty(wbtable.urls.cancel)) && (Program.hyperlinkWizardButtons.Count > 1) || Program.hyperlinkStaticButtons.Count >= 1)
                         {
                             strwidth = "920px";
                             strcwidth = "900px";
@@ -632,7 +632,7 @@ namespace XmlHtml
                         {
                             sb.AppendLine("<div class=\"wizardbuttons mystyles\" style=\"width:" + Program.desiredtablewidth + "px;\">" +
                                             "<table border='0' cellspacing='0' cellpadding='0' align=\"left\"><tr><td align=\"center\">");
-                            if ((!string.IsNullOrEmpty(wbtable.urls.cancel)) && (Program.hyperlinkWizardButtons.Count == 1) && (Program.hyperlinStatickButtons.Count == 0))
+                            if ((!string.IsNullOrEmpty(wbtable.urls.cancel)) && (Program.hyperlinkWizardButtons.Count == 1) && (Program.hyperlinkStaticButtons.Count == 0))
                             {
                                 sb.AppendLine("<div style=\"background:url('support/" + strbg + "');repeat-x left top;border-right:1px solid #C3C4C3;border-left:1px solid #C3C4C3;height:40px;overflow:hidden\">");
                             }
@@ -781,9 +781,9 @@ namespace XmlHtml
                                 sb.AppendLine("<td align=\"right\" style=\"" + strsecondcol + "\">" + hyperlinkWizardOutput + "</td>");
                             }
                         }
-                        if (Program.hyperlinStatickButtons.Count >= 1)
+                        if (Program.hyperlinkStaticButtons.Count >= 1)
                         {
-                            foreach (string hyperlinkWizardButton in Program.hyperlinStatickButtons)
+                            foreach (string hyperlinkWizardButton in Program.hyperlinkStaticButtons)
                             {
                                 string hyperlinkWizardOutput = hyperlinkWizardButton;
                                 sb.AppendLine("<td align=\"right\" style=\"" + strsecondcol + "\">" + hyperlinkWizardOutput + "</td>");

@@ -20,7 +20,7 @@ namespace XmlHtml
     /// </summary>
     public static class TaltanorSlider
     {
-        private static int totalvertsliers = 0; /* number of total sliders */
+        private static int totalvertsliders = 0; /* number of total sliders */
         private static int totalhorizsliders = 0; /* number of total sliders */
         private static int vertslideriterator = 0; /* reference number for the vertical sliders being inserted */
         private static int horizslideriterator = 0; /* reference number for the horizontal sliders being inserted */
@@ -46,7 +46,7 @@ namespace XmlHtml
 
                             if (tablecell.slider.direction.ToLower() == "vertical")
                             {
-                                totalvertsliers++;
+                                totalvertsliders++;
                             }
                             else
                             {
@@ -77,7 +77,7 @@ namespace XmlHtml
                 /* writing the styles for all the sliders for vertical direction */
                 javascont.AppendLine("<!-- styles for slider -->");
                 javascont.AppendLine("<style type='text/css'>");
-                for (int slidercount = 1; slidercount <= totalvertsliers; slidercount++)
+                for (int slidercount = 1; slidercount <= totalvertsliders; slidercount++)
                 {
                     javascont.AppendLine("#slider-bg-vert" + slidercount);
                     javascont.AppendLine("{");

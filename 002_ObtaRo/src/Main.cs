@@ -24,7 +24,7 @@ namespace ObtaRo
         public static bool showwelcomedialog = false;
         public static bool bCaptchadisplay = false;
         public static int sheetidfortabindex = 0;
-        public static List<string> chartsnippetforreacalc = new List<string>(); 
+        public static List<string> chartsnippetforrecalc = new List<string>(); 
         //Dictionary holds the single chart graph pl holder with key as the location
         public static Dictionary<string, string> chartkeyplaceholders = new Dictionary<string, string>();
         //height and width holders for charts

@@ -458,9 +458,9 @@ namespace ObtaRo
                     // "}", the chart snippets and a final "};".
                     returnsb.AppendLine(sbRecalc.ToString().Remove(_beginIndex));
                     string chartSnippets = string.Empty;
-                    if (Main.chartsnippetforreacalc.Count > 0)
+                    if (Main.chartsnippetforrecalc.Count > 0)
                     {
-                        foreach (string reChartSnippet in Main.chartsnippetforreacalc)
+                        foreach (string reChartSnippet in Main.chartsnippetforrecalc)
                         {
                             chartSnippets = chartSnippets + "\n" + reChartSnippet;
                         }

@@ -71,7 +71,7 @@ namespace ObtaRo
                         string strCode = "chart_S" + webChart.sheetID + "C" + webChart.chartID + "(true)";
                         // On recalc the variable is refilled with the serialized result of
                         // chart_S{sheetID}C{chartID}(true).
-                        Main.chartsnippetforreacalc.Add(strVariableJsonData + " = JSON.serialize(" + strCode + ")");
+                        Main.chartsnippetforrecalc.Add(strVariableJsonData + " = JSON.serialize(" + strCode + ")");
 
                         // Chart height and width.
                         string strChartWidthHeight = webChart.width + "-" + webChart.height;

@@ -78,7 +78,7 @@ namespace Taltanor.WebChart.YUI
                                                 "px;left:" + WebChartHelper.adjPosition(YUIChartFactory._WebChart.Left) +
                                                 "px;position:absolute;\"&gt;");
 
-                wrWebChart.Append(YUIChartFactory.getChartTitleFormated(ref oChart));
+                wrWebChart.Append(YUIChartFactory.getChartTitleFormatted(ref oChart));
 
                 wrWebChart.Append("&lt;div id=\"" + strChartdivID + "\"&gt;" +
                              "Unable to load Flash content. The YUI Charts Control requires Flash Player 9.0.45 or higher. " +
@@ -380,7 +380,7 @@ namespace Taltanor.WebChart.YUI
             return sb.ToString();
         }
 
-        private static string getChartTitleFormated(ref Chart objChart)
+        private static string getChartTitleFormatted(ref Chart objChart)
         {
             string title = null;
             if (objChart.Title.Caption.Data != null)

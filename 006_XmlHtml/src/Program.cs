@@ -480,7 +480,7 @@ namespace XmlHtml
                     sbHTML.AppendLine(obj.GetProxyData());
                 }
                 sbHTML = TaltanorMgmt.InitializeSheetDisplayFlags(sbHTML, wb.worksheets.Count);
-                sbHTML = TaltanorMgmt.DeclareSildersPerWorksheetInfo(sbHTML, wb.worksheets.worksheetCollection.Count);
+                sbHTML = TaltanorMgmt.DeclareSlidersPerWorksheetInfo(sbHTML, wb.worksheets.worksheetCollection.Count);
 
                 sbHTML.AppendLine("<!-- SpreadsheetConverter Header end -->");
                 sbHTML.AppendLine("</head>");
@@ -1159,7 +1159,7 @@ namespace XmlHtml
 
                     // The reqlist array declaration is passed to AddFromFile, which places it
                     // together with the yui_buttons script.
-                    string yuibuttonsScript = string.Format("<script type='text/javascript' language='javascript'>\r\n    var reqlist = new Array({0});", TaltanorRequiredControls.GetRequiredCotrols(requiredControls));
+                    string yuibuttonsScript = string.Format("<script type='text/javascript' language='javascript'>\r\n    var reqlist = new Array({0});", TaltanorRequiredControls.GetRequiredControls(requiredControls));
                     TaltanorUtility.AddFromFile(sbHTML, "\\ScriptFiles\\yui_buttons.dat", "jscript", yuibuttonsScript, null);
 
                     sbHTML.AppendLine("<script type=\"text/javascript\" language=\"javascript\">");

@@ -13,20 +13,17 @@ namespace XmlHtml
         /// <param name="encodedcontent">Base64 content of the zip file</param>
         public static void DecodeWithString(string encodedcontent)
         {	
-		    string base64String =encodedcontent;
 		    //Start the decoding process into a byte array
 		    try
             {
-                char[] base64CharArray = base64String.ToCharArray();
-                string data = new String(base64CharArray);
-                byte[] byteArray = Convert.FromBase64String(data);
+                byte[] byteArray = Convert.FromBase64String(encodedcontent);
                 FileStream outFile = new FileStream(Path.GetTempPath() + "\\DecodedFolder.zip", FileMode.Create, FileAccess.Write);
                 outFile.Write(byteArray, 0, byteArray.Length);
                 outFile.Close();
             }
             catch (Exception ex)
             {
-                TaltanorError.WriteErrorEntry((cell)null, ex.ToString(), "warning");
+                TaltanorError.WriteErrorEntry(null, ex.ToString(), "warning");
             }
         }
 
@@ -46,7 +43,7 @@ namespace XmlHtml
             }
             catch (Exception ex)
             {
-                TaltanorError.WriteErrorEntry((cell)null, ex.ToString(), "warning");
+                TaltanorError.WriteErrorEntry(null, ex.ToString(), "warning");
             }
         }
     }

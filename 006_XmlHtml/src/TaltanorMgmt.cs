@@ -1524,7 +1524,7 @@ namespace XmlHtml
             return sb;
         }
 
-        public static StringBuilder DeclareSildersPerWorksheetInfo(StringBuilder sb, int totalworksheets)
+        public static StringBuilder DeclareSlidersPerWorksheetInfo(StringBuilder sb, int totalworksheets)
         {
             sb.AppendLine("<script>var SheetCollection = new Array();");
             for (int i = 0; i < totalworksheets; i++)

@@ -13,7 +13,7 @@ namespace XmlHtml
         /// Joins the entries as quoted, comma-separated values for a script array. Example:
         /// ["a","b"] gives "\"a\",\"b\"". An empty list gives an empty string.
         /// </summary>
-        public static string GetRequiredCotrols(List<string> al)
+        public static string GetRequiredControls(List<string> al)
         {
             string strrequired = string.Empty;
             try
@@ -26,7 +26,7 @@ namespace XmlHtml
                 {
                     foreach (string s in al)
                     {
-                        strrequired = strrequired + "\"" + s.ToString() + "\",";
+                        strrequired = strrequired + "\"" + s + "\",";
                     }
                     return strrequired.Substring(0, strrequired.Length - 1);
                 }

@@ -6,7 +6,7 @@ namespace BelroNor.IPhone.Helper.Html.Control
 
         private string _Value;
         private string _Type;
-        private string _XAttribute;
+        private string _ExtendedAttribute;
 
         #endregion
 
@@ -24,8 +24,8 @@ namespace BelroNor.IPhone.Helper.Html.Control
 
         public string ExtendedAttribute
         {
-            set { _XAttribute = value; }
-            get { return _XAttribute; }
+            set { _ExtendedAttribute = value; }
+            get { return _ExtendedAttribute; }
         }
 
         public virtual string GetTagString()

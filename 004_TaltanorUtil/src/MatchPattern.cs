@@ -224,25 +224,25 @@ namespace TaltanorUtil
         public static string ReplaceBorders(string contents)
         {
             // Each match runs from a '{' up to the next '}', one CSS rule body.
-            Regex stylesr = new Regex(@"{.[^}]*");
+            Regex stylesregex = new Regex(@"{.[^}]*");
 
-            MatchCollection stylesmc = stylesr.Matches(contents);
+            MatchCollection stylesmatches = stylesregex.Matches(contents);
 
             // Rules are handled last to first so text changes do not shift the ones still to come.
-            for (int i = stylesmc.Count - 1; i >= 0; i--)
+            for (int i = stylesmatches.Count - 1; i >= 0; i--)
             {
-                Match match = stylesmc[i];
+                Match match = stylesmatches[i];
 
                 // find borders
-                Regex borderr = new Regex(@"border(-(?<name>[(left)|(right)|(top)|(bottom)]*))*\s*:\s*(?<value>(?<size>[\w.]+)\s+(?<style>[\w.]+)\s+(?<color>[\x23.\w.]+)[^\x3B.]*)");
+                Regex borderregex = new Regex(@"border(-(?<name>[(left)|(right)|(top)|(bottom)]*))*\s*:\s*(?<value>(?<size>[\w.]+)\s+(?<style>[\w.]+)\s+(?<color>[\x23.\w.]+)[^\x3B.]*)");
 
-                MatchCollection border = borderr.Matches(match.Value);
+                MatchCollection border = borderregex.Matches(match.Value);
 
                 if (border.Count <= 0)
                     continue;
 
                 // generate borderpattern
-                string bordert = @" border-width:1px; border-style:solid; border-color:#000000; border-sides:'";
+                string bordertext = @" border-width:1px; border-style:solid; border-color:#000000; border-sides:'";
 
 
                 string side = string.Empty;
@@ -262,7 +262,6 @@ namespace TaltanorUtil
                 }
 
 
-                string sidesUpdate = string.Empty;
 
 
 
@@ -279,7 +278,7 @@ namespace TaltanorUtil
                     // generate string that say $what border display$
                     if (iiterator == 1)
                     {
-                        bordert = bordert + side.Remove(side.Length - 1) + "';";
+                        bordertext = bordertext + side.Remove(side.Length - 1) + "';";
                     }
 
                     // Each border is deleted with its trailing ';' when it has one, and the first
@@ -291,7 +290,7 @@ namespace TaltanorUtil
                     if (pos < contents.Length && contents[pos] == ';') contents = contents.Remove(pos, 1);
                     // in place of first occuriens
                     if (iiterator == border.Count)
-                        contents = contents.Insert(pos, bordert);
+                        contents = contents.Insert(pos, bordertext);
 
                 }
 

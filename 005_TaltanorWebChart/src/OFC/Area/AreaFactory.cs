@@ -13,7 +13,7 @@ namespace Taltanor.WebChart.OFC.Area
         /// Shared singleton; all state is static, so each Init replaces the previous chart's
         /// settings.
         /// </summary>
-        private static Taltanor.WebChart.OFC.Area.AreaFactory _LineFactory;
+        private static Taltanor.WebChart.OFC.Area.AreaFactory _AreaFactory;
         private static bool _bChartSupport = false;
         private static WebChart _WebChart;
         private static IOfcType _Area;
@@ -44,8 +44,8 @@ namespace Taltanor.WebChart.OFC.Area
                 default:
                     _Area = AreaLinePoint.Init(); break;
             }
-            if (_LineFactory == null) _LineFactory = new AreaFactory();
-            return _LineFactory;
+            if (_AreaFactory == null) _AreaFactory = new AreaFactory();
+            return _AreaFactory;
         }
         #endregion
         public TaltanorV2WebChart GetTaltanorV2WebChart(string strCTP, TaltanorUtil.formats collFormats)

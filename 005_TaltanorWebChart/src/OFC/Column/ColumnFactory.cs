@@ -88,7 +88,7 @@ namespace Taltanor.WebChart.OFC.Column {
         /// description is returned.
         /// </summary>
         public TaltanorV2WebChart GetTaltanorV2WebChart(string strCTP, formats collFormats) {
-            TaltanorV2WebChart StrV2Chart = new TaltanorV2WebChart();
+            TaltanorV2WebChart taltanorV2WebChart = new TaltanorV2WebChart();
 
             StringBuilder strChart = new StringBuilder();
 
@@ -101,18 +101,18 @@ namespace Taltanor.WebChart.OFC.Column {
                 string YLegend = null;
                 string YAxis = null;
 
-                StrV2Chart.setDescription(_SheetID, Taltanor.WebChart.Util.WebChartHelper.GetWebChartID(_SheetID, _WebChart.Index), _SheetName, _WebChart.Index, _WebChart.Top, _WebChart.Left, _bChartSupport);
-                StrV2Chart.setLocation(_WebChart.tlcolumn, _WebChart.tlrow, _WebChart.brcolumn, _WebChart.brrow);
-                StrV2Chart.setPadding(_WebChart.tpadding, _WebChart.lpadding);
-                StrV2Chart.setFrameWorkName("OFC");
-                StrV2Chart.setType("Column", _WebChart.SubType1, _WebChart.SubType2);
-                StrV2Chart.setSize(Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Height), Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Width));
+                taltanorV2WebChart.setDescription(_SheetID, Taltanor.WebChart.Util.WebChartHelper.GetWebChartID(_SheetID, _WebChart.Index), _SheetName, _WebChart.Index, _WebChart.Top, _WebChart.Left, _bChartSupport);
+                taltanorV2WebChart.setLocation(_WebChart.tlcolumn, _WebChart.tlrow, _WebChart.brcolumn, _WebChart.brrow);
+                taltanorV2WebChart.setPadding(_WebChart.tpadding, _WebChart.lpadding);
+                taltanorV2WebChart.setFrameWorkName("OFC");
+                taltanorV2WebChart.setType("Column", _WebChart.SubType1, _WebChart.SubType2);
+                taltanorV2WebChart.setSize(Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Height), Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Width));
                 // The message is set before the support check so placeholder charts report why
                 // they were not drawn.
-                StrV2Chart.Message = _strMessage;
+                taltanorV2WebChart.Message = _strMessage;
                 if (!_bChartSupport) {
-                    StrV2Chart.Value = Taltanor.WebChart.Util.WebChartHelper.showHeadNoChartDiv(_WebChart.Left, _WebChart.Top, _SheetID, _WebChart.Index, _WebChart.Chart.Width, _WebChart.Chart.Height, _WebChart.tpadding, _WebChart.lpadding, "Column" + _WebChart.SubType1);
-                    return StrV2Chart;
+                    taltanorV2WebChart.Value = Taltanor.WebChart.Util.WebChartHelper.showHeadNoChartDiv(_WebChart.Left, _WebChart.Top, _SheetID, _WebChart.Index, _WebChart.Chart.Width, _WebChart.Chart.Height, _WebChart.tpadding, _WebChart.lpadding, "Column" + _WebChart.SubType1);
+                    return taltanorV2WebChart;
                 }
                 // The positioning div is added only for HTML and ASP.NET targets.
                 if (strCTP.ToUpper() == "HTML" || strCTP.ToUpper() == "ASPNET")
@@ -202,12 +202,12 @@ namespace Taltanor.WebChart.OFC.Column {
                 else
                     strChart.Append(OfcHelper.showClosingScript("objColumnChart"));
 
-                StrV2Chart.Value = strChart.ToString();
+                taltanorV2WebChart.Value = strChart.ToString();
             }
             catch (Exception e) {
                 ExceptionLogger.UnexpectedException(e);
             }
-            return StrV2Chart;
+            return taltanorV2WebChart;
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Taltanor.WebChart.OFC.Cylinder {
     /// run before the next chart's Init or it renders the wrong chart.
     /// </summary>
     public class CylinderFactory : IChartFactory {
-        private static CylinderFactory _ColumnFactory = null;
+        private static CylinderFactory _CylinderFactory = null;
 
         private static WebChart _WebChart;
         private static IOfcType _Cylinder;
@@ -42,10 +42,10 @@ namespace Taltanor.WebChart.OFC.Cylinder {
 
             // One shared instance is returned; its per-chart data lives in the static fields set
             // just above.
-            if (_ColumnFactory == null)
-                _ColumnFactory = new CylinderFactory();
+            if (_CylinderFactory == null)
+                _CylinderFactory = new CylinderFactory();
 
-            return _ColumnFactory;
+            return _CylinderFactory;
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace Taltanor.WebChart.OFC.Cylinder {
         /// partly filled description is still returned, with Value left unset.
         /// </summary>
         public TaltanorV2WebChart GetTaltanorV2WebChart(string strCTP, formats collFormats) {
-            TaltanorV2WebChart StrV2Chart = new TaltanorV2WebChart();
+            TaltanorV2WebChart taltanorV2WebChart = new TaltanorV2WebChart();
 
             StringBuilder strChart = new StringBuilder();
 
@@ -71,16 +71,16 @@ namespace Taltanor.WebChart.OFC.Cylinder {
             // Description, location, padding, type and size are set before the support check so an
             // unsupported chart still carries its position and size.
             try {
-                StrV2Chart.setDescription(_SheetID, Taltanor.WebChart.Util.WebChartHelper.GetWebChartID(_SheetID, _WebChart.Index), _SheetName, _WebChart.Index, _WebChart.Top, _WebChart.Left, _bChartSupport);
-                StrV2Chart.setLocation(_WebChart.tlcolumn, _WebChart.tlrow, _WebChart.brcolumn, _WebChart.brrow);
-                StrV2Chart.setPadding(_WebChart.tpadding, _WebChart.lpadding);
-                StrV2Chart.setFrameWorkName("OFC");
-                StrV2Chart.setType("Cylinder", _WebChart.SubType1, string.Empty);
-                StrV2Chart.setSize(Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Height), Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Width));
+                taltanorV2WebChart.setDescription(_SheetID, Taltanor.WebChart.Util.WebChartHelper.GetWebChartID(_SheetID, _WebChart.Index), _SheetName, _WebChart.Index, _WebChart.Top, _WebChart.Left, _bChartSupport);
+                taltanorV2WebChart.setLocation(_WebChart.tlcolumn, _WebChart.tlrow, _WebChart.brcolumn, _WebChart.brrow);
+                taltanorV2WebChart.setPadding(_WebChart.tpadding, _WebChart.lpadding);
+                taltanorV2WebChart.setFrameWorkName("OFC");
+                taltanorV2WebChart.setType("Cylinder", _WebChart.SubType1, string.Empty);
+                taltanorV2WebChart.setSize(Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Height), Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Width));
                 // Init clears _bChartSupport for any subtype but "ColClustered".
                 if (!_bChartSupport) {
-                    StrV2Chart.Value = Taltanor.WebChart.Util.WebChartHelper.showHeadNoChartDiv(_WebChart.Left, _WebChart.Top, _SheetID, _WebChart.Index, _WebChart.Chart.Width, _WebChart.Chart.Height, _WebChart.tpadding, _WebChart.lpadding, "Cylinder" + _WebChart.SubType1);
-                    return StrV2Chart;
+                    taltanorV2WebChart.Value = Taltanor.WebChart.Util.WebChartHelper.showHeadNoChartDiv(_WebChart.Left, _WebChart.Top, _SheetID, _WebChart.Index, _WebChart.Chart.Width, _WebChart.Chart.Height, _WebChart.tpadding, _WebChart.lpadding, "Cylinder" + _WebChart.SubType1);
+                    return taltanorV2WebChart;
                 }
 
                 // Only HTML and ASP.NET targets get the positioning div; the comparison ignores
@@ -168,12 +168,12 @@ namespace Taltanor.WebChart.OFC.Cylinder {
                 else
                     strChart.Append(OfcHelper.showClosingScript(chartName));
 
-                StrV2Chart.Value = strChart.ToString();
+                taltanorV2WebChart.Value = strChart.ToString();
             }
             catch (Exception e) {
                 ExceptionLogger.UnexpectedException(e);
             }
-            return StrV2Chart;
+            return taltanorV2WebChart;
         }
     }
 }

@@ -61,7 +61,7 @@ namespace Taltanor.WebChart.OFC.Line {
         /// is returned without a Value.
         /// </summary>
         public TaltanorV2WebChart GetTaltanorV2WebChart(string strCTP, formats collFormats) {
-            TaltanorV2WebChart StrV2Chart = new TaltanorV2WebChart();
+            TaltanorV2WebChart taltanorV2WebChart = new TaltanorV2WebChart();
 
             StringBuilder strChart = new StringBuilder();
 
@@ -74,17 +74,17 @@ namespace Taltanor.WebChart.OFC.Line {
             string YAxis = null;
 
             try {
-                StrV2Chart.setDescription(_SheetID, Taltanor.WebChart.Util.WebChartHelper.GetWebChartID(_SheetID, _WebChart.Index), _SheetName, _WebChart.Index, _WebChart.Top, _WebChart.Left, _bChartSupport);
-                StrV2Chart.setLocation(_WebChart.tlcolumn, _WebChart.tlrow, _WebChart.brcolumn, _WebChart.brrow);
-                StrV2Chart.setPadding(_WebChart.tpadding, _WebChart.lpadding);
-                StrV2Chart.setFrameWorkName("OFC");
-                StrV2Chart.setType("Line", _WebChart.SubType1, string.Empty);
-                StrV2Chart.setSize(Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Height), Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Width));
+                taltanorV2WebChart.setDescription(_SheetID, Taltanor.WebChart.Util.WebChartHelper.GetWebChartID(_SheetID, _WebChart.Index), _SheetName, _WebChart.Index, _WebChart.Top, _WebChart.Left, _bChartSupport);
+                taltanorV2WebChart.setLocation(_WebChart.tlcolumn, _WebChart.tlrow, _WebChart.brcolumn, _WebChart.brrow);
+                taltanorV2WebChart.setPadding(_WebChart.tpadding, _WebChart.lpadding);
+                taltanorV2WebChart.setFrameWorkName("OFC");
+                taltanorV2WebChart.setType("Line", _WebChart.SubType1, string.Empty);
+                taltanorV2WebChart.setSize(Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Height), Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Width));
                 // Init always sets support to true, so this placeholder path is currently
                 // unreachable.
                 if (!_bChartSupport) {
-                    StrV2Chart.Value = Taltanor.WebChart.Util.WebChartHelper.showHeadNoChartDiv(_WebChart.Left, _WebChart.Top, _SheetID, _WebChart.Index, _WebChart.Chart.Width, _WebChart.Chart.Height, _WebChart.tpadding, _WebChart.lpadding, "Line" + _WebChart.SubType1);
-                    return StrV2Chart;
+                    taltanorV2WebChart.Value = Taltanor.WebChart.Util.WebChartHelper.showHeadNoChartDiv(_WebChart.Left, _WebChart.Top, _SheetID, _WebChart.Index, _WebChart.Chart.Width, _WebChart.Chart.Height, _WebChart.tpadding, _WebChart.lpadding, "Line" + _WebChart.SubType1);
+                    return taltanorV2WebChart;
                 }
 
                 // The positioning div is written only for HTML and ASP.NET targets, compared
@@ -173,13 +173,13 @@ namespace Taltanor.WebChart.OFC.Line {
                 else
                     strChart.Append(OfcHelper.showClosingScript("objLineChart"));
 
-                StrV2Chart.Value = strChart.ToString();
+                taltanorV2WebChart.Value = strChart.ToString();
             }
             catch (Exception e) {
                 ExceptionLogger.UnexpectedException(e);
             }
 
-            return StrV2Chart;
+            return taltanorV2WebChart;
         }
     }
 }

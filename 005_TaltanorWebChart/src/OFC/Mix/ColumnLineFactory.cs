@@ -42,7 +42,7 @@ namespace Taltanor.WebChart.OFC.Mix
         /// </summary>
         public TaltanorV2WebChart GetTaltanorV2WebChart(string strCTP, TaltanorUtil.formats collFormats)
         {
-            TaltanorV2WebChart sscv2Chart = new TaltanorV2WebChart();
+            TaltanorV2WebChart taltanorV2WebChart = new TaltanorV2WebChart();
             StringBuilder sbSnippet = new StringBuilder();
 
             Legend cLegend = _WebChart.Chart.Legend;
@@ -57,13 +57,13 @@ namespace Taltanor.WebChart.OFC.Mix
             try
             {
                 // make headers
-                sscv2Chart.setDescription(_SheetID, Taltanor.WebChart.Util.WebChartHelper.GetWebChartID(_SheetID, _WebChart.Index), _SheetName, _WebChart.Index, _WebChart.Top, _WebChart.Left, true);
-                sscv2Chart.setLocation(_WebChart.tlcolumn, _WebChart.tlrow, _WebChart.brcolumn, _WebChart.brrow); // palette 위치
-                sscv2Chart.setPadding(_WebChart.tpadding, _WebChart.lpadding);
-                sscv2Chart.setFrameWorkName("OFC");
+                taltanorV2WebChart.setDescription(_SheetID, Taltanor.WebChart.Util.WebChartHelper.GetWebChartID(_SheetID, _WebChart.Index), _SheetName, _WebChart.Index, _WebChart.Top, _WebChart.Left, true);
+                taltanorV2WebChart.setLocation(_WebChart.tlcolumn, _WebChart.tlrow, _WebChart.brcolumn, _WebChart.brrow); // palette 위치
+                taltanorV2WebChart.setPadding(_WebChart.tpadding, _WebChart.lpadding);
+                taltanorV2WebChart.setFrameWorkName("OFC");
                 // Declared as a mix chart so the legend lists both column and line series.
-                sscv2Chart.setType("MixCharts", "Column", "Line"); // legend를 위하여 mixchart로 구성함.
-                sscv2Chart.setSize(Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Height), Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Width));
+                taltanorV2WebChart.setType("MixCharts", "Column", "Line"); // legend를 위하여 mixchart로 구성함.
+                taltanorV2WebChart.setSize(Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Height), Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Width));
 
                 // Only HTML and ASPNET output get the wrapping div and the sheet-specific closing
                 // script; the comparison ignores case.
@@ -196,13 +196,13 @@ namespace Taltanor.WebChart.OFC.Mix
                 else
                     sbSnippet.Append(Util.OfcHelper.showClosingScript("objColLine"));
 
-                sscv2Chart.Value = sbSnippet.ToString();
+                taltanorV2WebChart.Value = sbSnippet.ToString();
             }
             catch (System.Exception ex)
             {
                 TaltanorUtil.ExceptionLogger.UnexpectedException(ex);
             }
-            return sscv2Chart;
+            return taltanorV2WebChart;
         }
 
         #endregion

@@ -100,21 +100,21 @@ namespace Taltanor.WebChart.OFC.Mix
 
         public TaltanorV2WebChart createTaltanorV2WebChart()
         {
-            TaltanorV2WebChart sscv2Chart = new TaltanorV2WebChart();// V2WebChart 만들기
-            sscv2Chart.setDescription(_SheetID, Taltanor.WebChart.Util.WebChartHelper.GetWebChartID(_SheetID, _WebChart.Index), _SheetName, _WebChart.Index,
+            TaltanorV2WebChart taltanorV2WebChart = new TaltanorV2WebChart();// V2WebChart 만들기
+            taltanorV2WebChart.setDescription(_SheetID, Taltanor.WebChart.Util.WebChartHelper.GetWebChartID(_SheetID, _WebChart.Index), _SheetName, _WebChart.Index,
              _WebChart.Top, _WebChart.Left, _bChartSupport);
-            sscv2Chart.setLocation(_WebChart.tlcolumn, _WebChart.tlrow, _WebChart.brcolumn, _WebChart.brrow); // palette 위치
-            sscv2Chart.setPadding(_WebChart.tpadding, _WebChart.lpadding);
-            sscv2Chart.setFrameWorkName("OFC");
-            sscv2Chart.setType(_WebChart.Type, _WebChart.SubType1, string.Empty);
-            sscv2Chart.setSize(Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Height), Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Width));
+            taltanorV2WebChart.setLocation(_WebChart.tlcolumn, _WebChart.tlrow, _WebChart.brcolumn, _WebChart.brrow); // palette 위치
+            taltanorV2WebChart.setPadding(_WebChart.tpadding, _WebChart.lpadding);
+            taltanorV2WebChart.setFrameWorkName("OFC");
+            taltanorV2WebChart.setType(_WebChart.Type, _WebChart.SubType1, string.Empty);
+            taltanorV2WebChart.setSize(Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Height), Taltanor.WebChart.Util.WebChartHelper.adjChartSize(_WebChart.Chart.Width));
 
-            sscv2Chart.Value = Taltanor.WebChart.Util.WebChartHelper.showHeadNoChartDiv(_WebChart.Left, _WebChart.Top, _SheetID, _WebChart.Index,
+            taltanorV2WebChart.Value = Taltanor.WebChart.Util.WebChartHelper.showHeadNoChartDiv(_WebChart.Left, _WebChart.Top, _SheetID, _WebChart.Index,
                  _WebChart.Chart.Width, _WebChart.Chart.Height, _WebChart.tpadding, _WebChart.lpadding, _WebChart.Type);
             // 자료가 없거나 차트를 지원하지 않을 경우
-            sscv2Chart.Message = _strMessage;
+            taltanorV2WebChart.Message = _strMessage;
 
-            return sscv2Chart;
+            return taltanorV2WebChart;
         }
     }
 }

@@ -52,8 +52,7 @@ namespace BelroNor.IPhone.Util.HTML
         /// <returns>string End 標記</returns>
         public static string End()
         {
-            string strEnd = @"</div>";
-            return strEnd;
+            return @"</div>";
         }
 
     }

@@ -40,9 +40,7 @@ namespace BelroNor.IPhone.Helper.Html.Control
         {
             get
             {
-                ImageSpanStyle style =
-                    ImageSpanStyle.GetObject(this._style);
-                return style;
+                return ImageSpanStyle.GetObject(this._style);
             }
         }
 

@@ -90,8 +90,7 @@ namespace Taltanor.WebChart.OFC.Util
                 arrList.Add("\"" + (i * intStep) + "\"");
             }
             string[] strArray = (string[])arrList.ToArray(typeof(string));
-            string strRetVal = String.Join(",", strArray);
-            return strRetVal;
+            return String.Join(",", strArray);
         }
         #endregion
     }

@@ -19,7 +19,7 @@ namespace ObtaRo
 
         public static Dictionary<string, string> SupportMessage = new Dictionary<string, string>();
 
-        public static string GetWorksheetsData(workbook wb, string outpuformat, WebChart.TaltanorV2WebCharts _TaltanorV2WebCharts)
+        public static string GetWorksheetsData(workbook wb, string outputstyle, WebChart.TaltanorV2WebCharts _TaltanorV2WebCharts)
         {
             bool isWizardLayout = false;
             StringBuilder sb = new StringBuilder();
@@ -31,7 +31,7 @@ namespace ObtaRo
                 string html = string.Empty;
                 int count = 0;
                 int maxWidth = 0;
-                switch (outpuformat)
+                switch (outputstyle)
                 {
                     case "accordion":
                         html = "<mx:Accordion id=\"flexid\" creationPolicy=\"all\" backgroundColor=\"#ffffff\" width=\"100%\" height=\"100%\" change=\"focusfirstcontrol();\" creationComplete=" + firstControlFunction + "  resizeToContent=\"true\" >";
@@ -472,7 +472,7 @@ namespace ObtaRo
                 Main.emailtemplate.AppendFormat("<input type='hidden' id='maxWidthEmailTemplate' value='{0}'></input>", maxWidth);
 
                 string outFormat = string.Empty;
-                switch (outpuformat)
+                switch (outputstyle)
                 {
                     case "accordion":
                         outFormat = "</mx:Accordion>";

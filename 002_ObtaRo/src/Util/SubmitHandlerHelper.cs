@@ -9,31 +9,31 @@ namespace ObtaRo.Util
         /// Captcha takes precedence over submit. Validation gates whichever action is chosen. With
         /// no validation, submit or captcha, the result is null.
         /// </summary>
-        public static string GenWrapperScript(bool bValidatingField,bool bSubmit,bool bCaptach)
+        public static string GenWrapperScript(bool bValidatingField,bool bSubmit,bool bCaptcha)
         {
             string strWrapper=null;
             if (bValidatingField)
             {
-                if (!bSubmit && !bCaptach)
+                if (!bSubmit && !bCaptcha)
                 {
                     strWrapper = "[Bindable] private function wrapperSubmit(evt:Event):void{validateAllFields();}\n";
                 }
-                else if (bSubmit && !bCaptach)
+                else if (bSubmit && !bCaptcha)
                 {
                     strWrapper = "[Bindable] private function wrapperSubmit(evt:Event):void{if(validateAllFields())submit_form();}\n";
                 }
-                else if (bCaptach)
+                else if (bCaptcha)
                 {
                     strWrapper = "[Bindable] private function wrapperSubmit(evt:Event):void{if(validateAllFields()){captcha_popup();}}\n";
                 }
             }
             else
             {
-                if (bSubmit && !bCaptach)
+                if (bSubmit && !bCaptcha)
                 {
                     strWrapper = "[Bindable] private function wrapperSubmit(evt:Event):void{submit_form();}\n";
                 }
-                else if(bCaptach)
+                else if(bCaptcha)
                 {
                     strWrapper = "[Bindable] private function wrapperSubmit(evt:Event):void{captcha_popup();}\n";
                 }

@@ -28,11 +28,11 @@ namespace Taltanor.WebChart.OFC.Scatter
 
         #region public method
 
-        public static ScatterFactory Init(ref WebChart webChart, short shtSheetID, string strSteetName)
+        public static ScatterFactory Init(ref WebChart webChart, short shtSheetID, string strSheetName)
         {
             _WebChart = webChart;
             _SheetID = shtSheetID;
-            _SheetName = strSteetName;
+            _SheetName = strSheetName;
             if (_ScatterFactory == null)
                 _ScatterFactory = new ScatterFactory();
             // Smooth and straight variants share a renderer, so smoothing is not kept; unknown sub

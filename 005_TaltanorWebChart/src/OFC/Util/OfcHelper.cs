@@ -309,12 +309,12 @@ namespace Taltanor.WebChart.OFC.Util
         /// 当該strTargetにstrSouceが含まれていたらtrueを返す。
         /// </summary>
         /// <param name="strTarget"></param>
-        /// <param name="strSouce"></param>
+        /// <param name="strSource"></param>
         /// <returns></returns>
-        private static bool checkStringContains(string strTarget, string strSouce)
+        private static bool checkStringContains(string strTarget, string strSource)
         {
             bool blnReturn = false;
-            Match m = Regex.Match(strTarget, strSouce);
+            Match m = Regex.Match(strTarget, strSource);
             int index = m.Index;
             if (m.Success)
             {

@@ -10,7 +10,7 @@ namespace Tests
     {
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", ".."));
         public static readonly string Bin = Path.Combine(Root, "build", "bin");
-        public static readonly string Example = Path.Combine(Root, "006_XmlHtml", "example");
+        public static readonly string Example = Path.Combine(Root, "XmlHtml", "example");
 
         public static string Scratch(string name)
         {
